@@ -25,7 +25,6 @@ namespace GarriNor
         private int currentCallListIndex = 0; // for viewing call list
         private System.Collections.ArrayList repositoryShuffledCallListItems = new System.Collections.ArrayList(); // for viewing bingo card with call list shuffle
 
-        private System.ComponentModel.IContainer components = null;
 
         // security report to show additional information
         private string securityReport = "";
