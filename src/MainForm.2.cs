@@ -59,7 +59,7 @@ namespace GarriNor
 						} else if (ibcObj.RowsColumns == "5 x 5") {
 							cellWidth = size.Height * 5.0f / 6.0f;
 						} else if (ibcObj.RowsColumns == "7 x 7") {
-							cellWidth = size.Height * 6.0f / 7.0f;
+							cellWidth = size.Height * 7.0f / 8.0f;
 						}
 						squareSize = size.Height;
 						x1Vertical = 10 + size.Width / 2.0f - cellWidth / 2.0f;
@@ -75,7 +75,7 @@ namespace GarriNor
 						} else if (ibcObj.RowsColumns == "5 x 5") {
 							squareSize = size.Width * 6.0f / 5.0f;
 						} else if (ibcObj.RowsColumns == "7 x 7") {
-							squareSize = size.Width * 7.0f / 6.0f;
+							squareSize = size.Width * 8.0f / 7.0f;
 						}
 						x1Vertical = 10.0f;
 						x1Horizontal = 10 + size.Height / 2.0f - squareSize / 2.0f;
@@ -515,11 +515,10 @@ namespace GarriNor
 									// vertically within the top 3/5 band.
 									rectPictureDraw[i, j] = new RectangleF(cellRect[i, j].X + cellRect[i, j].Width / 2.0f - pictureSize[i, j].Width / 2.0f, cellRect[i, j].Y  + cellRect[i, j].Height * 3.0f / 5.0f / 2.0f - pictureSize[i, j].Height / 2.0f, pictureSize[i, j].Width, pictureSize[i, j].Height);
 								} else {
-									// A tall or square picture starts from its own pixel height,
-									// not the cell's. It is then capped at 3/5 of the cell.
-									// Example for a 60-pixel cell: a 100 x 200 picture becomes 18
-									// x 36.
-									pictureSize[i, j] = new SizeF(aspectRatio * pictureDraw[i, j].Height, pictureDraw[i, j].Height);
+									// A tall or square picture starts from the cell height. It is
+									// then capped at 3/5 of the cell. Example for a 60-pixel cell:
+									// a 100 x 200 picture becomes 18 x 36.
+									pictureSize[i, j] = new SizeF(aspectRatio * cellRect[i, j].Height, cellRect[i, j].Height);
 									if (pictureSize[i, j].Height > cellRect[i, j].Height * 3.0f / 5.0f) {
 										pictureSize[i, j] = new SizeF(aspectRatio * (cellRect[i, j].Height * 3.0f / 5.0f), cellRect[i, j].Height * 3.0f / 5.0f);
 									}

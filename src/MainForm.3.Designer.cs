@@ -201,9 +201,12 @@ namespace GarriNor {
 
         private void freeSpaceListView_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            FreeSpaceForm freeSpaceForm = new FreeSpaceForm(this.ibcObj, this);
-            freeSpaceForm.ShowDialog(this);
-            this.saveCondition = false;
+            if (e.KeyCode == System.Windows.Forms.Keys.Enter)
+            {
+                FreeSpaceForm freeSpaceForm = new FreeSpaceForm(this.ibcObj, this);
+                freeSpaceForm.ShowDialog(this);
+                this.saveCondition = false;
+            }
         }
         
         private void fontComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -655,7 +658,7 @@ namespace GarriNor {
             {
                 for (int i = 0; (i < (maximumCallListItemPerPage - 1)); i++)
                 {
-                    if ((currentCallListIndex < this.ibcObj.NumberOfShowableCallListItem()))
+                    if ((printedCallListItems < this.ibcObj.NumberOfShowableCallListItem()))
                     {
                         do
                         {
@@ -669,6 +672,7 @@ namespace GarriNor {
                         RectangleF newCallListItemRectangle = new RectangleF(marginRectangle.X, (marginRectangle.Y + ((i + 1) * 100)), marginRectangle.Width, ((float)(100)));
                         this.printDocument_DrawCallList(newCallListItemRectangle, graphics, this.ibcObj.CallListItemIndex);
                         currentCallListIndex = (currentCallListIndex + 1);
+                        printedCallListItems = (printedCallListItems + 1);
                     }
                 }
             }
@@ -676,7 +680,7 @@ namespace GarriNor {
             {
                 for (int i = 0; (i < maximumCallListItemPerPage); i++)
                 {
-                    if ((currentCallListIndex < this.ibcObj.NumberOfShowableCallListItem()))
+                    if ((printedCallListItems < this.ibcObj.NumberOfShowableCallListItem()))
                     {
                         do
                         {
@@ -690,6 +694,7 @@ namespace GarriNor {
                         RectangleF newCallListItemRectangle = new RectangleF(marginRectangle.X, (marginRectangle.Y + (i * 100)), marginRectangle.Width, ((float)(100)));
                         this.printDocument_DrawCallList(newCallListItemRectangle, graphics, this.ibcObj.CallListItemIndex);
                         currentCallListIndex = (currentCallListIndex + 1);
+                        printedCallListItems = (printedCallListItems + 1);
                     }
                 }
             }
@@ -703,6 +708,7 @@ namespace GarriNor {
                 e.HasMorePages = false;
                 currentPage = 1;
                 currentCallListIndex = 0;
+                printedCallListItems = 0;
             }
         }
         
@@ -723,6 +729,7 @@ namespace GarriNor {
         {
             this.currentPage = 1;
             this.currentCallListIndex = 0;
+            this.printedCallListItems = 0;
             try
             {
                 this.printCallListPreviewDialog.ShowDialog(this);
@@ -741,6 +748,7 @@ namespace GarriNor {
             {
                 this.currentPage = 1;
                 this.currentCallListIndex = 0;
+                this.printedCallListItems = 0;
                 try
                 {
                     this.printCallListDocument.Print();

@@ -72,8 +72,7 @@ namespace GarriNor
 				{
 					// The height is fixed to the region height and the width shrinks to n/(n+1) of
 					// it. For 3 x 3 on a 4 inch high region, that gives a width of 3 and four rows
-					// of 1. The 7 x 7 case uses 6/7 rather than 7/8, so its cells come out a
-					// little wider than they are tall.
+					// of 1.
 					if (ibcObj.RowsColumns == "3 x 3")
 					{
 						mySquareWidth = ((float)region.Height) * 3 / 4;
@@ -84,7 +83,7 @@ namespace GarriNor
 					}
 					else if (ibcObj.RowsColumns == "7 x 7")
 					{
-						mySquareWidth = ((float)region.Height) * 6 / 7;
+						mySquareWidth = ((float)region.Height) * 7 / 8;
 					}
 					// If RowsColumns matches none of the three strings, mySquareWidth stays 1 and
 					// every later size comes from that value.
@@ -109,7 +108,7 @@ namespace GarriNor
 					}
 					else if (ibcObj.RowsColumns == "7 x 7")
 					{
-						mySquareHeight = ((float)region.Width) * 7 / 6;
+						mySquareHeight = ((float)region.Width) * 8 / 7;
 					}
 					myBingoCardX = region.X;
 					// Centres the card vertically; the offset is negative when mySquareHeight is
@@ -634,10 +633,9 @@ namespace GarriNor
 						}
 						else
 						{
-							// A tall or square picture starts at its own pixel height, which is
-							// treated as page units, and is then capped to the 3/5 band. A small
-							// image can therefore be drawn smaller than the band.
-							myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * myImageArray[row, col].Height, myImageArray[row, col].Height);
+							// A tall or square picture starts at the cell height and is then capped
+							// to the 3/5 band.
+							myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * mySquareBoxRec[row, col].Height, mySquareBoxRec[row, col].Height);
 							if (myWordSizeScaled[row, col].Height > mySquareBoxRec[row, col].Height * 3/5)
 							{
 								myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * (mySquareBoxRec[row, col].Height * 3/5), mySquareBoxRec[row, col].Height * 3/5);

@@ -23,6 +23,7 @@ namespace GarriNor
         private int currentBingoCard = 1; // for viewing
 
         private int currentCallListIndex = 0; // for viewing call list
+        private int printedCallListItems = 0; // for viewing call list: visible items printed so far
         private System.Collections.ArrayList repositoryShuffledCallListItems = new System.Collections.ArrayList(); // for viewing bingo card with call list shuffle
 
 
