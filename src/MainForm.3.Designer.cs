@@ -91,7 +91,7 @@ namespace GarriNor {
         }
         
         private void exitToolStripMenuItem_Click(object sender, System.EventArgs e) {
-            Application.Exit();
+            this.Close();
         }
         
         private void headingTextBox_TextChanged(object sender, System.EventArgs e) {
