@@ -1,0 +1,155 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace GarriNor.Tests
+{
+    /// <summary>
+    /// Drives the program's forms as a user would: private handlers are called by name, and the
+    /// modal windows they open are answered from a timer on the same thread.
+    /// </summary>
+    static class Ui
+    {
+        const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            try
+            {
+                return target.GetType().GetMethod(method, Any).Invoke(target, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        public static void Click(object target, string handler)
+        {
+            Call(target, handler, target, EventArgs.Empty);
+        }
+
+        public static T Get<T>(object target, string field)
+        {
+            Type type = target.GetType();
+            while (type.GetField(field, Any) == null)
+            {
+                type = type.BaseType;
+            }
+            return (T)type.GetField(field, Any).GetValue(target);
+        }
+
+        /// <summary>
+        /// Runs action; each message box it opens is read into the returned list and answered with
+        /// answer, and each other modal window is handed to onWindow on every tick until it closes.
+        /// </summary>
+        public static List<string> Run(Action action, Action<Form> onWindow = null, DialogResult answer = DialogResult.No)
+        {
+            List<string> messages = new List<string>();
+            Timer timer = new Timer();
+            timer.Interval = 50;
+            timer.Tick += delegate
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+                if (top == null)
+                {
+                    return;
+                }
+                if (top.GetType().Name == "MessageBoxForm")
+                {
+                    messages.Add(Get<string>(top, "msgbox_text"));
+                    top.DialogResult = answer;
+                }
+                else if (onWindow != null)
+                {
+                    onWindow(top);
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+                timer.Dispose();
+            }
+            return messages;
+        }
+
+        /// <summary>Types a file name into an open file dialog and presses its Open/Save button.</summary>
+        public static void ChooseFile(FileDialog dialog, string path)
+        {
+            Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Get<Button>(dialog, "openSaveButton").PerformClick();
+        }
+
+        /// <summary>Dark pixels (text, lines) inside r, inset by 4 pixels to leave out the grid.</summary>
+        public static int DarkPixels(Bitmap bitmap, RectangleF r)
+        {
+            return Count(bitmap, r, c => c.R + c.G + c.B < 600);
+        }
+
+        public static int Count(Bitmap bitmap, RectangleF r, Func<Color, bool> test)
+        {
+            int count = 0;
+            for (int x = (int)r.Left + 4; x < (int)r.Right - 4; x++)
+            {
+                for (int y = (int)r.Top + 4; y < (int)r.Bottom - 4; y++)
+                {
+                    if (test(bitmap.GetPixel(x, y)))
+                    {
+                        count++;
+                    }
+                }
+            }
+            return count;
+        }
+
+        /// <summary>Bounds of the card's outer border: the extent of the dark pixels.</summary>
+        public static RectangleF CardBounds(Bitmap bitmap)
+        {
+            int left = bitmap.Width, top = bitmap.Height, right = 0, bottom = 0;
+            for (int x = 0; x < bitmap.Width; x++)
+            {
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    Color c = bitmap.GetPixel(x, y);
+                    if (c.R + c.G + c.B < 200)
+                    {
+                        left = Math.Min(left, x);
+                        top = Math.Min(top, y);
+                        right = Math.Max(right, x);
+                        bottom = Math.Max(bottom, y);
+                    }
+                }
+            }
+            return RectangleF.FromLTRB(left, top, right, bottom);
+        }
+
+        /// <summary>The cell at row, column of a card with the given number of rows and columns.</summary>
+        public static RectangleF Cell(RectangleF card, int rows, int columns, int row, int column)
+        {
+            float width = card.Width / columns, height = card.Height / rows;
+            return new RectangleF(card.X + column * width, card.Y + row * height, width, height);
+        }
+
+        /// <summary>A small PNG file of one colour, as a user would pick it.</summary>
+        public static string PictureFile(Color colour, int width, int height)
+        {
+            string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "garrinor-" + colour.Name + width + "x" + height + ".png");
+            Bitmap bitmap = new Bitmap(width, height);
+            Graphics g = Graphics.FromImage(bitmap);
+            g.Clear(colour);
+            g.Dispose();
+            bitmap.Save(path, System.Drawing.Imaging.ImageFormat.Png);
+            bitmap.Dispose();
+            return path;
+        }
+    }
+}
