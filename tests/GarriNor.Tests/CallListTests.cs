@@ -33,7 +33,7 @@ namespace GarriNor.Tests
             Ui.Run(() => Ui.Click(form, "addCallListToolStripButton_Click"), window =>
             {
                 dialogWord = Ui.Get<TextBox>(window, "wordTextBox").Text;
-                window.Close();
+                return true;
             });
             Assert.Equal("Item no.1", dialogWord);
             Assert.Equal(new[] { "Item no.1" }, Words(list));
@@ -42,7 +42,7 @@ namespace GarriNor.Tests
             Ui.Run(() => Ui.Click(form, "quickAddCallListToolStripButton_Click"), window =>
             {
                 Ui.Get<TextBox>(window, "wordTextBox").Text = "Cow\r\nPig";
-                window.Close();
+                return true;
             });
             Assert.Equal(new[] { "Item no.1", "Cow", "Pig" }, Words(list));
             Assert.Equal(3, card.NumberOfCallListItem());
@@ -54,7 +54,7 @@ namespace GarriNor.Tests
         public void QuickAddWithAnEmptyBoxAddsNothing()
         {
             MainForm form = new MainForm();
-            Ui.Run(() => Ui.Click(form, "quickAddCallListToolStripButton_Click"), window => window.Close());
+            Ui.Run(() => Ui.Click(form, "quickAddCallListToolStripButton_Click"));
             Assert.Equal(0, Ui.Get<IBCF>(form, "ibcObj").NumberOfCallListItem());
             Assert.Empty(Ui.Get<ListView>(form, "callListListView").Items);
             form.Dispose();
@@ -83,7 +83,7 @@ namespace GarriNor.Tests
                 shownFlag = Ui.Get<CheckBox>(window, "showCheckBox").Checked;
                 Ui.Get<TextBox>(window, "wordTextBox").Text = "Horse";
                 Ui.Call(window, "openPicture", picture);
-                window.Close();
+                return true;
             });
             Assert.Equal("Cow", shownWord);
             Assert.True(shownFlag);
@@ -100,7 +100,7 @@ namespace GarriNor.Tests
             {
                 shownWord = Ui.Get<TextBox>(window, "wordTextBox").Text;
                 Ui.Get<CheckBox>(window, "showCheckBox").Checked = false;
-                window.Close();
+                return true;
             });
             Assert.Equal("Horse", shownWord);
             Assert.False(card.ShowCallListItemByID);

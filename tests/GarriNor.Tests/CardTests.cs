@@ -35,7 +35,7 @@ namespace GarriNor.Tests
                 shownWord = Ui.Get<TextBox>(window, "wordTextBox").Text;
                 Ui.Get<TextBox>(window, "wordTextBox").Text = "Bonus";
                 Ui.Call(window, "openPicture", picture);
-                window.Close();
+                return true;
             });
             Assert.Equal("Free space", shownWord);
             Assert.Equal("Bonus", card.FreeSpaceWord);
@@ -47,7 +47,7 @@ namespace GarriNor.Tests
             Ui.Run(() => Ui.Click(form, "freeSpaceListView_DoubleClick"), window =>
             {
                 Ui.Get<CheckBox>(window, "showCheckBox").Checked = false;
-                window.Close();
+                return true;
             });
             Assert.False(card.ShowFreeSpace);
             Assert.True(freeSpace.Font.Strikeout);
@@ -75,7 +75,7 @@ namespace GarriNor.Tests
         {
             MainForm form = new MainForm();
             int opened = 0;
-            Action<Form> count = window => { opened++; window.Close(); };
+            Func<Form, bool> count = window => ++opened > 0;
             Ui.Run(() => Ui.Call(form, "freeSpaceListView_KeyDown", form, new KeyEventArgs(Keys.Down)), count);
             Ui.Run(() => Ui.Call(form, "freeSpaceListView_KeyDown", form, new KeyEventArgs(Keys.A)), count);
             Assert.Equal(0, opened);

@@ -33,7 +33,7 @@ namespace GarriNor.Tests
 
             // Save writes again to the same file, without asking.
             Ui.Get<TextBox>(form, "headingTextBox").Text = "Farm animals";
-            Assert.Empty(Ui.Run(() => Ui.Click(form, "saveToolStripButton_Click"), window => window.Close()));
+            Assert.Empty(Ui.Run(() => Ui.Click(form, "saveToolStripButton_Click")));
             Assert.Contains("Word=\"Farm animals\"", File.ReadAllText(path));
 
             // An unsaved change makes New ask first.

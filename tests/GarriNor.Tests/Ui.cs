@@ -45,17 +45,21 @@ namespace GarriNor.Tests
 
         /// <summary>
         /// Runs action; each message box it opens is read into the returned list and answered with
-        /// answer, and each other modal window is handed to onWindow on every tick until it closes.
+        /// answer. Each other modal window is handed to onWindow, from the window's own message
+        /// loop so that onWindow may open more windows, again on later ticks until it returns
+        /// true; with no onWindow it is closed.
         /// </summary>
-        public static List<string> Run(Action action, Action<Form> onWindow = null, DialogResult answer = DialogResult.No)
+        public static List<string> Run(Action action, Func<Form, bool> onWindow = null, DialogResult answer = DialogResult.No)
         {
             List<string> messages = new List<string>();
+            HashSet<Form> handed = new HashSet<Form>();
+            Exception failure = null;
             Timer timer = new Timer();
             timer.Interval = 50;
             timer.Tick += delegate
             {
                 Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                if (top == null)
+                if (top == null || handed.Contains(top))
                 {
                     return;
                 }
@@ -63,11 +67,28 @@ namespace GarriNor.Tests
                 {
                     messages.Add(Get<string>(top, "msgbox_text"));
                     top.DialogResult = answer;
+                    return;
                 }
-                else if (onWindow != null)
+                handed.Add(top);
+                top.BeginInvoke((MethodInvoker)delegate
                 {
-                    onWindow(top);
-                }
+                    try
+                    {
+                        if (onWindow != null && !onWindow(top))
+                        {
+                            handed.Remove(top);
+                            return;
+                        }
+                    }
+                    catch (Exception e)
+                    {
+                        failure = e;
+                    }
+                    if (top.Visible)
+                    {
+                        top.Close();
+                    }
+                });
             };
             timer.Start();
             try
@@ -79,14 +100,19 @@ namespace GarriNor.Tests
                 timer.Stop();
                 timer.Dispose();
             }
+            if (failure != null)
+            {
+                System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+            }
             return messages;
         }
 
         /// <summary>Types a file name into an open file dialog and presses its Open/Save button.</summary>
-        public static void ChooseFile(FileDialog dialog, string path)
+        public static bool ChooseFile(FileDialog dialog, string path)
         {
             Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
             Get<Button>(dialog, "openSaveButton").PerformClick();
+            return true;
         }
 
         /// <summary>Dark pixels (text, lines) inside r, inset by 4 pixels to leave out the grid.</summary>
