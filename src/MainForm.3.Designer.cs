@@ -619,6 +619,9 @@ namespace GarriNor {
                     this.repositoryShuffledCallListItems.Clear();
                     try
                     {
+                        // Mono's print preview leaves its own controller on the document, and Mono's printer
+                        // graphics misplace text drawn in a rectangle: pages go to the printer as bitmaps.
+                        this.printBingoCardsDocument.PrintController = new BitmapPrintController();
                         this.printBingoCardsDocument.Print();
                     }
                     catch (System.Exception exc)
@@ -751,6 +754,9 @@ namespace GarriNor {
                 this.printedCallListItems = 0;
                 try
                 {
+                    // Mono's print preview leaves its own controller on the document, and Mono's printer
+                    // graphics misplace text drawn in a rectangle: pages go to the printer as bitmaps.
+                    this.printCallListDocument.PrintController = new BitmapPrintController();
                     this.printCallListDocument.Print();
                 }
                 catch (System.Exception exc)

@@ -81,6 +81,33 @@ namespace GarriNor.Tests
             form.Dispose();
         }
 
+        [Fact]
+        public void PrintAfterPreviewSendsThePagesToThePrinter()
+        {
+            MainForm form = new MainForm();
+            form.addCallListItems(Items(24));
+            string folder = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(folder);
+            int before = Directory.GetFiles(folder).Length;
+            foreach (string print in new[] { "BingoCards", "CallList" })
+            {
+                Ui.Run(() => Ui.Click(form, "preview" + print + "ToolStripMenuItem_Click"));
+                Ui.Run(() => Ui.Click(form, "print" + print + "ToolStripMenuItem_Click"), window =>
+                {
+                    ((Button)window.AcceptButton).PerformClick();
+                    return true;
+                });
+            }
+            // cups-pdf writes each job as a PDF file in $HOME/PDF.
+            DateTime deadline = DateTime.Now.AddSeconds(20);
+            while (Directory.GetFiles(folder).Length < before + 2 && DateTime.Now < deadline)
+            {
+                System.Threading.Thread.Sleep(200);
+            }
+            Assert.Equal(before + 2, Directory.GetFiles(folder).Length);
+            form.Dispose();
+        }
+
         static int[] Rows(Bitmap page, int firstRow)
         {
             return Enumerable.Range(firstRow, 9 - firstRow)
