@@ -111,7 +111,7 @@ namespace GarriNor
             this.showCheckBox.Name = "showCheckBox";
             this.showCheckBox.Size = new System.Drawing.Size(180, 18);
             this.showCheckBox.TabIndex = 2;
-            this.showCheckBox.Text = "Show this item on bingo cards";
+            this.showCheckBox.Text = "Show on bingo cards";
             this.showCheckBox.UseVisualStyleBackColor = true;
             // 
             // toolStrip

@@ -5,37 +5,64 @@ using System.Drawing;
 
 namespace GarriNor
 {
+    /// <summary>
+    /// Edits a word, a picture and whether it is shown on bingo cards: here a call list item's,
+    /// and in FreeSpaceForm the free space's.
+    /// </summary>
     public partial class CallListItemForm : Form
     {
-        private IBCF ibcObj;
-        private MainForm mainFormObj;
+        protected IBCF ibcObj;
+        protected MainForm mainFormObj;
         private string idParameter;
         private string picture = "";
         private string unicodeFont = "Arial Unicode MS";
 
         public CallListItemForm(IBCF ibcParameter, MainForm mainFormParameter, string id)
+            : this(ibcParameter, mainFormParameter)
         {
-            InitializeComponent();
-            updateUnicodeFont();
-            ibcObj = ibcParameter;
-            mainFormObj = mainFormParameter;
             idParameter = id;
             try
             {
                 ibcObj.CallListItemIndexByID = idParameter;
-                wordTextBox.Text = ibcObj.CallListItemWordByID;
-                showCheckBox.Checked = ibcObj.ShowCallListItemByID;
-                picture = ibcObj.CallListItemPictureByID;
-                if (picture != "")
-                {
-                    pictureBox.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(picture)));
-                }
+                showItem(ibcObj.CallListItemWordByID, ibcObj.CallListItemPictureByID, ibcObj.ShowCallListItemByID);
             }
             catch (Exception)
             {
                 MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
+        }
+
+        protected CallListItemForm(IBCF ibcParameter, MainForm mainFormParameter)
+        {
+            InitializeComponent();
+            updateUnicodeFont();
+            ibcObj = ibcParameter;
+            mainFormObj = mainFormParameter;
+        }
+
+        protected void showItem(string word, string pictureParameter, bool show)
+        {
+            wordTextBox.Text = word;
+            showCheckBox.Checked = show;
+            picture = pictureParameter;
+            if (picture != "")
+            {
+                pictureBox.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(picture)));
+            }
+        }
+
+        /// <summary>
+        /// Stores the dialog's word, picture (Base64, as the card keeps every picture) and show flag,
+        /// and brings the main form's list entry up to date.
+        /// </summary>
+        protected virtual void saveItem(string word, string pictureParameter, bool show)
+        {
+            ibcObj.CallListItemIndexByID = idParameter;
+            ibcObj.CallListItemWordByID = word;
+            ibcObj.CallListItemPictureByID = pictureParameter;
+            ibcObj.ShowCallListItemByID = show;
+            mainFormObj.updateCallListItem(idParameter);
         }
 
         private void updateUnicodeFont()
@@ -66,8 +93,7 @@ namespace GarriNor
         }
 
         /// <summary>
-        /// The picture is kept as Base64, as the card stores it; a file that is not an image is
-        /// refused and the current picture stays.
+        /// A file that is not an image is refused and the current picture stays.
         /// </summary>
         private void openPicture(string fileName)
         {
@@ -84,23 +110,19 @@ namespace GarriNor
         }
 
         /// <summary>
-        /// Closing, by Back or Esc, is what saves the item into the card, as with quick add.
+        /// Closing, by Back or Esc, is what saves the dialog into the card, as with quick add.
         /// </summary>
         private void CallListItemForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             try
             {
-                ibcObj.CallListItemIndexByID = idParameter;
-                ibcObj.CallListItemWordByID = wordTextBox.Text;
-                ibcObj.CallListItemPictureByID = picture;
-                ibcObj.ShowCallListItemByID = showCheckBox.Checked;
+                saveItem(wordTextBox.Text, picture, showCheckBox.Checked);
             }
             catch (Exception)
             {
                 MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
-            mainFormObj.updateCallListItem(idParameter);
             if (mainFormObj.automaticRefreshCheckBox.Checked) mainFormObj.previewRedraw();
         }
 

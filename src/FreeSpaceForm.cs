@@ -1,32 +1,20 @@
 using System;
-using System.IO;
 using System.Windows.Forms;
-using System.Drawing;
 
 namespace GarriNor
 {
-    public partial class FreeSpaceForm : Form
+    /// <summary>
+    /// The item dialog, on the card's free space: its word, picture and show flag.
+    /// </summary>
+    public class FreeSpaceForm : CallListItemForm
     {
-        private IBCF ibcObj;
-        private MainForm mainFormObj;
-        private string picture = "";
-        private string unicodeFont = "Arial Unicode MS";
-
         public FreeSpaceForm(IBCF ibcParameter, MainForm mainFormParameter)
+            : base(ibcParameter, mainFormParameter)
         {
-            InitializeComponent();
-            updateUnicodeFont();
-            ibcObj = ibcParameter;
-            mainFormObj = mainFormParameter;
+            Text = "Edit free space";
             try
             {
-                wordTextBox.Text = ibcObj.FreeSpaceWord;
-                showCheckBox.Checked = ibcObj.ShowFreeSpace;
-                picture = ibcObj.FreeSpacePicture;
-                if (picture != "")
-                {
-                    pictureBox.Image = Image.FromStream(new MemoryStream(Convert.FromBase64String(picture)));
-                }
+                showItem(ibcObj.FreeSpaceWord, ibcObj.FreeSpacePicture, ibcObj.ShowFreeSpace);
             }
             catch (Exception)
             {
@@ -35,78 +23,12 @@ namespace GarriNor
             }
         }
 
-        private void updateUnicodeFont()
+        protected override void saveItem(string word, string picture, bool show)
         {
-            try
-            {
-                Font unicodeFontCheck = new Font(unicodeFont, this.Font.Size);
-
-                if (unicodeFontCheck.Name == unicodeFont)
-                {
-                    wordTextBox.Font = unicodeFontCheck;
-                }
-            }
-            catch (Exception) { }
-        }
-
-        private void backToolStripButton_Click(Object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void pictureButton_Click(object sender, EventArgs e)
-        {
-            if (openFileDialog.ShowDialog(this) == DialogResult.OK)
-            {
-                openPicture(openFileDialog.FileName);
-            }
-        }
-
-        /// <summary>
-        /// The picture is kept as Base64, as the card stores it; a file that is not an image is
-        /// refused and the current picture stays.
-        /// </summary>
-        private void openPicture(string fileName)
-        {
-            try
-            {
-                byte[] pictureBytes = File.ReadAllBytes(fileName);
-                pictureBox.Image = Image.FromStream(new MemoryStream(pictureBytes));
-                picture = Convert.ToBase64String(pictureBytes);
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("Failed to open picture file!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        /// <summary>
-        /// Closing, by Back or Esc, is what saves the free space into the card.
-        /// </summary>
-        private void FreeSpaceForm_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            try
-            {
-                ibcObj.FreeSpaceWord = wordTextBox.Text;
-                ibcObj.FreeSpacePicture = picture;
-                ibcObj.ShowFreeSpace = showCheckBox.Checked;
-            }
-            catch (Exception)
-            {
-                MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Application.Exit();
-            }
+            ibcObj.FreeSpaceWord = word;
+            ibcObj.FreeSpacePicture = picture;
+            ibcObj.ShowFreeSpace = show;
             mainFormObj.updateFreeSpace();
-            if (mainFormObj.automaticRefreshCheckBox.Checked) mainFormObj.previewRedraw();
-        }
-
-        private void wordTextBox_KeyDown(object sender, KeyEventArgs e)
-        {
-            //Pressing ESC to close the form
-            if (e.KeyCode == Keys.Escape)
-            {
-                this.Close();
-            }
         }
     }
 }

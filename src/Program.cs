@@ -22,6 +22,8 @@ namespace GarriNor
                 return;
             }
 
+            // The activation and licence servers' certificates are accepted only as MyPolicy says.
+            System.Net.ServicePointManager.ServerCertificateValidationCallback = new MyPolicy().RemoteCertificateValidationCallback;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new MainForm());

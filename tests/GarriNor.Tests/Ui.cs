@@ -19,7 +19,12 @@ namespace GarriNor.Tests
         {
             try
             {
-                return target.GetType().GetMethod(method, Any).Invoke(target, args);
+                Type type = target.GetType();
+                while (type.GetMethod(method, Any) == null)
+                {
+                    type = type.BaseType;
+                }
+                return type.GetMethod(method, Any).Invoke(target, args);
             }
             catch (TargetInvocationException e)
             {
