@@ -166,19 +166,7 @@ namespace GarriNor.Tests
 
         static float BlueHeight(Bitmap bitmap, RectangleF cell)
         {
-            int top = int.MaxValue, bottom = 0;
-            for (int y = (int)cell.Top; y < (int)cell.Bottom; y++)
-            {
-                for (int x = (int)cell.Left; x < (int)cell.Right; x++)
-                {
-                    if (Blue(bitmap.GetPixel(x, y)))
-                    {
-                        top = Math.Min(top, y);
-                        bottom = Math.Max(bottom, y);
-                    }
-                }
-            }
-            return bottom - top + 1;
+            return Ui.Bounds(bitmap, cell, Blue).Height + 1;
         }
     }
 }

@@ -145,13 +145,18 @@ namespace GarriNor.Tests
         /// <summary>Bounds of the card's outer border: the extent of the dark pixels.</summary>
         public static RectangleF CardBounds(Bitmap bitmap)
         {
-            int left = bitmap.Width, top = bitmap.Height, right = 0, bottom = 0;
-            for (int x = 0; x < bitmap.Width; x++)
+            return Bounds(bitmap, new RectangleF(0, 0, bitmap.Width, bitmap.Height), c => c.R + c.G + c.B < 200);
+        }
+
+        /// <summary>The extent of the pixels inside area that pass test.</summary>
+        public static RectangleF Bounds(Bitmap bitmap, RectangleF area, Func<Color, bool> test)
+        {
+            int left = int.MaxValue, top = int.MaxValue, right = 0, bottom = 0;
+            for (int x = (int)area.Left; x < (int)area.Right; x++)
             {
-                for (int y = 0; y < bitmap.Height; y++)
+                for (int y = (int)area.Top; y < (int)area.Bottom; y++)
                 {
-                    Color c = bitmap.GetPixel(x, y);
-                    if (c.R + c.G + c.B < 200)
+                    if (test(bitmap.GetPixel(x, y)))
                     {
                         left = Math.Min(left, x);
                         top = Math.Min(top, y);
