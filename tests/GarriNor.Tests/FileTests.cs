@@ -25,6 +25,7 @@ namespace GarriNor.Tests
             string path = NewPath();
             form.addCallListItems(new[] { "Cow", "Pig" });
             Ui.Get<TextBox>(form, "headingTextBox").Text = "Farm";
+            save.InitialDirectory = Path.GetDirectoryName(path);
 
             Ui.Run(() => Ui.Click(form, "saveAsToolStripButton_Click"), window => Ui.ChooseFile(save, path));
             Assert.Equal(File.ReadAllText(card.TemporaryPath), File.ReadAllText(path));
