@@ -75,6 +75,10 @@ namespace GarriNor
                 {
                     wordTextBox.Font = unicodeFontCheck;
                 }
+                else
+                {
+                    unicodeFontCheck.Dispose();
+                }
             }
             catch (Exception) { }
         }

@@ -49,6 +49,7 @@ namespace GarriNor
             {
                 BytesFreeSpaceImage[i] = (byte)streamFreeSpaceImage.ReadByte();
             }
+            streamFreeSpaceImage.Close();
             string Base64FreeSpaceImage = Convert.ToBase64String(BytesFreeSpaceImage);
 
             //write xml data
@@ -533,6 +534,7 @@ namespace GarriNor
             {
                 BytesCallListItemImage[i] = (byte)streamCallListItemImage.ReadByte();
             }
+            streamCallListItemImage.Close();
             string Base64CallListItemImage = Convert.ToBase64String(BytesCallListItemImage);
             attribute = xmldoc.CreateAttribute("Picture");
             attribute.Value = Base64CallListItemImage;
@@ -946,16 +948,17 @@ namespace GarriNor
 
         /// <summary>
         /// These are the same five entities as in EncodeXMLProblematicCharacters, which the Word
-        /// getters use to turn stored text back into what the user typed.
+        /// getters use to turn stored text back into what the user typed. &amp; is replaced last,
+        /// so a typed "&lt;", stored as "&amp;lt;", comes back as typed and not decoded twice.
         /// </summary>
         public string DecodeXMLProblematicCharacters(string value)
         {
             string returnedValue = value;
-            returnedValue = returnedValue.Replace("&amp;", "&");
             returnedValue = returnedValue.Replace("&apos;", "'");
             returnedValue = returnedValue.Replace("&quot;", "\"");
             returnedValue = returnedValue.Replace("&lt;", "<");
             returnedValue = returnedValue.Replace("&gt;", ">");
+            returnedValue = returnedValue.Replace("&amp;", "&");
             return returnedValue;
         }
 

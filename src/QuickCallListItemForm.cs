@@ -31,6 +31,10 @@ namespace GarriNor
                 {
                     wordTextBox.Font = unicodeFontCheck;
                 }
+                else
+                {
+                    unicodeFontCheck.Dispose();
+                }
             }
             catch (Exception) { }
         }

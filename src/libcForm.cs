@@ -41,6 +41,10 @@ namespace GarriNor
                 {
                     libcTreeView.Font = unicodeFontCheck;
                 }
+                else
+                {
+                    unicodeFontCheck.Dispose();
+                }
             }
             catch (Exception) { }
         }
@@ -158,8 +162,9 @@ namespace GarriNor
 
         private void libcBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // On failure the progress panel stays in front, so the failure text remains visible.
-            if (Convert.ToBoolean(e.Result) == true)
+            // On failure, or when the work threw, the progress panel stays in front. e.Result
+            // throws when the work threw, so e.Error is checked first.
+            if (e.Error == null && Convert.ToBoolean(e.Result) == true)
             {
                 GenerateList();
                 libcGroupBox.BringToFront();
