@@ -569,6 +569,7 @@ namespace GarriNor
 									g.DrawString(printCallWord[i, j], wordFontLevel5, Brushes.Black, cellRect[i, j], rectAlign);
 								}
 							}
+							pictureDraw[i, j].Dispose();
 						}
 						// The free space does not consume a call-list item, so the item that would
 						// have gone there moves to the next cell.

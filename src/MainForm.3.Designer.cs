@@ -25,7 +25,8 @@ namespace GarriNor {
             {
                 for (int i = 0; (i < words.Length); i++)
                 {
-                    string id = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffff");
+                    // The loop can outrun the clock, so the line number keeps each id unique.
+                    string id = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.ffff") + " " + i;
                     this.ibcObj.AddCallListItem(id);
                     this.ibcObj.CallListItemIndexByID = id;
                     this.ibcObj.CallListItemWordByID = words[i];
@@ -34,7 +35,9 @@ namespace GarriNor {
                         try
                         {
                             System.IO.Stream stream = new System.IO.MemoryStream(System.Convert.FromBase64String(this.ibcObj.CallListItemPictureByID));
-                            this.callListItemLargeImageList.Images.Add(id, Image.FromStream(stream).GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
+                            Image image = Image.FromStream(stream);
+                            this.callListItemLargeImageList.Images.Add(id, image.GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
+                            image.Dispose();
                         }
                         catch (System.Exception exc)
                         {
@@ -67,7 +70,9 @@ namespace GarriNor {
                 {
                     System.IO.Stream stream = new System.IO.MemoryStream(System.Convert.FromBase64String(this.ibcObj.CallListItemPictureByID));
                     this.callListItemLargeImageList.Images.RemoveByKey(idParameter);
-                    this.callListItemLargeImageList.Images.Add(idParameter, Image.FromStream(stream).GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
+                    Image image = Image.FromStream(stream);
+                    this.callListItemLargeImageList.Images.Add(idParameter, image.GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
+                    image.Dispose();
                 }
                 else
                 {
@@ -254,7 +259,9 @@ namespace GarriNor {
                     try
                     {
                         System.IO.Stream stream = new System.IO.MemoryStream(System.Convert.FromBase64String(this.ibcObj.CallListItemPictureByID));
-                        this.callListItemLargeImageList.Images.Add(id, Image.FromStream(stream).GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
+                        Image image = Image.FromStream(stream);
+                        this.callListItemLargeImageList.Images.Add(id, image.GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
+                        image.Dispose();
                     }
                     catch (System.Exception exc)
                     {
@@ -557,6 +564,7 @@ namespace GarriNor {
                     currentBingoCard = (currentBingoCard + 1);
                 }
             }
+            dashedLinePen.Dispose();
             if ((currentPage < numberOfPage))
             {
                 e.HasMorePages = true;

@@ -15,7 +15,6 @@ namespace GarriNor
         /// </summary>
         private ArrayList shuffleCallListItems()
         {
-            Random rObject = new Random();
             ArrayList temporaryShuffledCallListItems = new ArrayList();
             int temporaryNumber;
             bool isDuplicate;

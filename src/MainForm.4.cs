@@ -222,6 +222,9 @@ namespace GarriNor
 				{
 					g.DrawString(ibcObj.HeadingWord, myHeadingFont3, Brushes.Black, myHeadingRectangle, myHeadingStringFormat);
 				}
+				myHeadingFont1.Dispose();
+				myHeadingFont2.Dispose();
+				myHeadingFont3.Dispose();
 
 				
 			}
@@ -720,6 +723,7 @@ namespace GarriNor
 							g.DrawString(myWordBoxText[row, col], myWordFont5, Brushes.Black, mySquareBoxRec[row, col], mySquareBoxStringFormat);
 						}
 					}
+					myImageArray[row, col].Dispose();
 					}
 
 					
@@ -741,6 +745,11 @@ namespace GarriNor
 					}
 				}
 			}
+			myWordFont1.Dispose();
+			myWordFont2.Dispose();
+			myWordFont3.Dispose();
+			myWordFont4.Dispose();
+			myWordFont5.Dispose();
 		}
 
 	}

@@ -58,6 +58,11 @@ namespace GarriNor
             {
                 g.DrawString(titleText, titleFont5, Brushes.Black, titleRectangle, format);
             }
+            titleFont1.Dispose();
+            titleFont2.Dispose();
+            titleFont3.Dispose();
+            titleFont4.Dispose();
+            titleFont5.Dispose();
 
             Pen penDash = new Pen(Color.Gray, 1);
             penDash.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
@@ -65,6 +70,7 @@ namespace GarriNor
 
             // Dashed line along the bottom edge of the region.
             g.DrawLine(penDash, region.X, region.Y + region.Height, region.X + region.Width, region.Y + region.Height);
+            penDash.Dispose();
         }
 
         public void printDocument_DrawCallList(RectangleF region, Graphics g, int index)
@@ -103,6 +109,7 @@ namespace GarriNor
             }
 
             g.DrawImage(img, drawRect);
+            img.Dispose();
 
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
@@ -131,6 +138,9 @@ namespace GarriNor
             {
                 g.DrawString(word, wordFont3, Brushes.Black, rightRectangle, format);
             }
+            wordFont1.Dispose();
+            wordFont2.Dispose();
+            wordFont3.Dispose();
 
             Pen penDash = new Pen(Color.Gray, 1);
             penDash.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
@@ -143,6 +153,7 @@ namespace GarriNor
             g.DrawLine(penDash, region.X, region.Y, region.X, region.Y + region.Height);
             g.DrawLine(penDash, region.X + region.Height, region.Y, region.X + region.Height, region.Y + region.Height);
             g.DrawLine(penDash, region.X + region.Width, region.Y, region.X + region.Width, region.Y + region.Height);
+            penDash.Dispose();
         }
 
         public void printDocument_DrawWatermark(RectangleF region, Graphics g)
@@ -204,6 +215,11 @@ namespace GarriNor
                 g.DrawString(reportText, reportFont5, Brushes.Orange, region2, format);
                 g.DrawString(reportText, reportFont5, Brushes.Orange, region3, format);
             }
+            reportFont1.Dispose();
+            reportFont2.Dispose();
+            reportFont3.Dispose();
+            reportFont4.Dispose();
+            reportFont5.Dispose();
         }
 
         private void previewPanel_Paint(object sender, PaintEventArgs e)

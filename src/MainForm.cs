@@ -25,6 +25,7 @@ namespace GarriNor
         private int currentCallListIndex = 0; // for viewing call list
         private int printedCallListItems = 0; // for viewing call list: visible items printed so far
         private System.Collections.ArrayList repositoryShuffledCallListItems = new System.Collections.ArrayList(); // for viewing bingo card with call list shuffle
+        private Random rObject = new Random(); // for shuffling: one generator for every card, as generators made within one clock tick repeat
 
 
         // security report to show additional information
@@ -102,6 +103,10 @@ namespace GarriNor
                     freeSpaceListView.Font = currentFont;
                     headingTextBox.Font = currentFont;
                 }
+                else
+                {
+                    currentFont.Dispose();
+                }
             }
             catch(Exception)
             {
@@ -147,7 +152,9 @@ namespace GarriNor
                         Stream freeSpaceLargeImageStream = new MemoryStream(Convert.FromBase64String(ibcObj.FreeSpacePicture));
                         // Pictures are stored as Base64 and shown as 48x48 thumbnails. A decode
                         // failure leaves the list with no image and shows no message.
-                        this.freeSpaceLargeImageList.Images.Add("FreeSpace", Image.FromStream(freeSpaceLargeImageStream).GetThumbnailImage(48, 48, null, IntPtr.Zero));
+                        Image freeSpaceLargeImage = Image.FromStream(freeSpaceLargeImageStream);
+                        this.freeSpaceLargeImageList.Images.Add("FreeSpace", freeSpaceLargeImage.GetThumbnailImage(48, 48, null, IntPtr.Zero));
+                        freeSpaceLargeImage.Dispose();
                     }
                     catch (Exception) // do not send message to the user temporarily
                     {
@@ -228,7 +235,9 @@ namespace GarriNor
                         try
                         {
                             Stream callListItemLargeImageStream = new MemoryStream(Convert.FromBase64String(ibcObj.CallListItemPictureByID));
-                            this.callListItemLargeImageList.Images.Add(callListItemID[i], Image.FromStream(callListItemLargeImageStream).GetThumbnailImage(48, 48, null, IntPtr.Zero));
+                            Image callListItemLargeImage = Image.FromStream(callListItemLargeImageStream);
+                            this.callListItemLargeImageList.Images.Add(callListItemID[i], callListItemLargeImage.GetThumbnailImage(48, 48, null, IntPtr.Zero));
+                            callListItemLargeImage.Dispose();
                         }
                         catch (Exception) // do not send message to the user temporarily
                         {
