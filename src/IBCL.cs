@@ -21,7 +21,7 @@ namespace GarriNor
         public IBCL()
         {
             temporaryIBCLPath = Path.Combine(Application.LocalUserAppDataPath, "temporary.ibcl");
-            // Not IBCF's temporary.ibcf: libcForm copies this file over that one once it has
+            // Not IBCF's temporary.ibcf: IBCLForm copies this file over that one once it has
             // arrived whole.
             temporaryIBCFPath = Path.Combine(Application.LocalUserAppDataPath, "premade.ibcf");
         }

@@ -283,7 +283,7 @@ namespace GarriNor
             }
 
             // The library opens whatever the answer, including No or a cancelled dialog.
-            libcForm dlg = new libcForm(ibcObj, this, securityObj);
+            IBCLForm dlg = new IBCLForm(ibcObj, this, securityObj);
 
             dlg.ShowDialog(this);
         }

@@ -28,7 +28,7 @@ namespace GarriNor.Tests
             string[] tree = null;
             List<string> messages = Ui.Run(() => Ui.Click(form, "listOfPremadeBingoCardsToolStripButton_Click"), window =>
             {
-                TreeView view = Ui.Get<TreeView>(window, "libcTreeView");
+                TreeView view = Ui.Get<TreeView>(window, "ibclTreeView");
                 if (tree == null)
                 {
                     if (view.Nodes.Count == 0)
@@ -61,7 +61,7 @@ namespace GarriNor.Tests
             try
             {
                 messages = Ui.Run(() => Ui.Click(form, "listOfPremadeBingoCardsToolStripButton_Click"),
-                    window => !Ui.Get<BackgroundWorker>(window, "libcBackgroundWorker").IsBusy && !MessageOpen());
+                    window => !Ui.Get<BackgroundWorker>(window, "ibclBackgroundWorker").IsBusy && !MessageOpen());
             }
             finally
             {
@@ -71,11 +71,11 @@ namespace GarriNor.Tests
 
             messages = Ui.Run(() => Ui.Click(form, "listOfPremadeBingoCardsToolStripButton_Click"), window =>
             {
-                if (Ui.Get<TreeView>(window, "libcTreeView").Nodes.Count == 0)
+                if (Ui.Get<TreeView>(window, "ibclTreeView").Nodes.Count == 0)
                 {
                     return false;
                 }
-                Ui.Call(window, "libcTreeView_DownloadSelectedFile", "GarriNorFile|Missing|http://www.GarriNor.example/premade/missing.ibcf", true);
+                Ui.Call(window, "ibclTreeView_DownloadSelectedFile", "GarriNorFile|Missing|http://www.GarriNor.example/premade/missing.ibcf", true);
                 while (Ui.Get<BackgroundWorker>(window, "ibcBackgroundWorker").IsBusy)
                 {
                     Application.DoEvents();

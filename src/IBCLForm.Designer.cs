@@ -1,6 +1,6 @@
 namespace GarriNor
 {
-    partial class libcForm
+    partial class IBCLForm
     {
         /// <summary>
         /// Required designer variable.
@@ -31,17 +31,17 @@ namespace GarriNor
             this.components = new System.ComponentModel.Container();
             this.toolStrip = new System.Windows.Forms.ToolStrip();
             this.backToolStripButton = new System.Windows.Forms.ToolStripButton();
-            this.libcGroupBox = new System.Windows.Forms.GroupBox();
+            this.ibclGroupBox = new System.Windows.Forms.GroupBox();
             this.downloadFileButton = new System.Windows.Forms.Button();
-            this.libcTreeView = new System.Windows.Forms.TreeView();
-            this.libcImageList = new System.Windows.Forms.ImageList(this.components);
+            this.ibclTreeView = new System.Windows.Forms.TreeView();
+            this.ibclImageList = new System.Windows.Forms.ImageList(this.components);
             this.progressInformationPanel = new System.Windows.Forms.Panel();
             this.progressInformationGroupBox = new System.Windows.Forms.GroupBox();
             this.progressInformationBar = new System.Windows.Forms.ProgressBar();
-            this.libcBackgroundWorker = new System.ComponentModel.BackgroundWorker();
+            this.ibclBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.ibcBackgroundWorker = new System.ComponentModel.BackgroundWorker();
             this.toolStrip.SuspendLayout();
-            this.libcGroupBox.SuspendLayout();
+            this.ibclGroupBox.SuspendLayout();
             this.progressInformationPanel.SuspendLayout();
             this.progressInformationGroupBox.SuspendLayout();
             this.SuspendLayout();
@@ -66,19 +66,19 @@ namespace GarriNor
             this.backToolStripButton.Text = "&Back";
             this.backToolStripButton.Click += new System.EventHandler(this.backToolStripButton_Click);
             // 
-            // libcGroupBox
+            // ibclGroupBox
             // 
-            this.libcGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.ibclGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.libcGroupBox.Controls.Add(this.downloadFileButton);
-            this.libcGroupBox.Controls.Add(this.libcTreeView);
-            this.libcGroupBox.Location = new System.Drawing.Point(12, 34);
-            this.libcGroupBox.Name = "libcGroupBox";
-            this.libcGroupBox.Size = new System.Drawing.Size(368, 220);
-            this.libcGroupBox.TabIndex = 5;
-            this.libcGroupBox.TabStop = false;
-            this.libcGroupBox.Text = "Select one file and then press \'Download file\' button";
+            this.ibclGroupBox.Controls.Add(this.downloadFileButton);
+            this.ibclGroupBox.Controls.Add(this.ibclTreeView);
+            this.ibclGroupBox.Location = new System.Drawing.Point(12, 34);
+            this.ibclGroupBox.Name = "ibclGroupBox";
+            this.ibclGroupBox.Size = new System.Drawing.Size(368, 220);
+            this.ibclGroupBox.TabIndex = 5;
+            this.ibclGroupBox.TabStop = false;
+            this.ibclGroupBox.Text = "Select one file and then press \'Download file\' button";
             // 
             // downloadFileButton
             // 
@@ -92,26 +92,26 @@ namespace GarriNor
             this.downloadFileButton.UseVisualStyleBackColor = true;
             this.downloadFileButton.Click += new System.EventHandler(this.downloadFileButton_Click);
             // 
-            // libcTreeView
+            // ibclTreeView
             // 
-            this.libcTreeView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            this.ibclTreeView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.libcTreeView.ImageIndex = 0;
-            this.libcTreeView.ImageList = this.libcImageList;
-            this.libcTreeView.ItemHeight = 16;
-            this.libcTreeView.Location = new System.Drawing.Point(6, 19);
-            this.libcTreeView.Name = "libcTreeView";
-            this.libcTreeView.SelectedImageIndex = 0;
-            this.libcTreeView.Size = new System.Drawing.Size(356, 166);
-            this.libcTreeView.TabIndex = 0;
-            this.libcTreeView.DoubleClick += new System.EventHandler(this.libcTreeView_DoubleClick);
+            this.ibclTreeView.ImageIndex = 0;
+            this.ibclTreeView.ImageList = this.ibclImageList;
+            this.ibclTreeView.ItemHeight = 16;
+            this.ibclTreeView.Location = new System.Drawing.Point(6, 19);
+            this.ibclTreeView.Name = "ibclTreeView";
+            this.ibclTreeView.SelectedImageIndex = 0;
+            this.ibclTreeView.Size = new System.Drawing.Size(356, 166);
+            this.ibclTreeView.TabIndex = 0;
+            this.ibclTreeView.DoubleClick += new System.EventHandler(this.ibclTreeView_DoubleClick);
             // 
-            // libcImageList
+            // ibclImageList
             // 
-            this.libcImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
-            this.libcImageList.ImageSize = new System.Drawing.Size(16, 16);
-            this.libcImageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.ibclImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth8Bit;
+            this.ibclImageList.ImageSize = new System.Drawing.Size(16, 16);
+            this.ibclImageList.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // progressInformationPanel
             // 
@@ -146,12 +146,12 @@ namespace GarriNor
             this.progressInformationBar.Style = System.Windows.Forms.ProgressBarStyle.Marquee;
             this.progressInformationBar.TabIndex = 0;
             // 
-            // libcBackgroundWorker
+            // ibclBackgroundWorker
             // 
-            this.libcBackgroundWorker.WorkerReportsProgress = true;
-            this.libcBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.libcBackgroundWorker_DoWork);
-            this.libcBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.libcBackgroundWorker_RunWorkerCompleted);
-            this.libcBackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.libcBackgroundWorker_ProgressChanged);
+            this.ibclBackgroundWorker.WorkerReportsProgress = true;
+            this.ibclBackgroundWorker.DoWork += new System.ComponentModel.DoWorkEventHandler(this.ibclBackgroundWorker_DoWork);
+            this.ibclBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.ibclBackgroundWorker_RunWorkerCompleted);
+            this.ibclBackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.ibclBackgroundWorker_ProgressChanged);
             // 
             // ibcBackgroundWorker
             // 
@@ -160,28 +160,28 @@ namespace GarriNor
             this.ibcBackgroundWorker.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(this.ibcBackgroundWorker_RunWorkerCompleted);
             this.ibcBackgroundWorker.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(this.ibcBackgroundWorker_ProgressChanged);
             // 
-            // libcForm
+            // IBCLForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.Window;
             this.ClientSize = new System.Drawing.Size(392, 266);
             this.Controls.Add(this.toolStrip);
-            this.Controls.Add(this.libcGroupBox);
+            this.Controls.Add(this.ibclGroupBox);
             this.Controls.Add(this.progressInformationPanel);
             this.Font = new System.Drawing.Font("Arial", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.MinimizeBox = false;
             this.MinimumSize = new System.Drawing.Size(400, 300);
-            this.Name = "libcForm";
+            this.Name = "IBCLForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "List of premade bingo cards";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.libcForm_FormClosed);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.libcForm_FormClosing);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.IBCLForm_FormClosed);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.IBCLForm_FormClosing);
             this.toolStrip.ResumeLayout(false);
             this.toolStrip.PerformLayout();
-            this.libcGroupBox.ResumeLayout(false);
+            this.ibclGroupBox.ResumeLayout(false);
             this.progressInformationPanel.ResumeLayout(false);
             this.progressInformationGroupBox.ResumeLayout(false);
             this.ResumeLayout(false);
@@ -193,14 +193,14 @@ namespace GarriNor
 
         private System.Windows.Forms.ToolStrip toolStrip;
         private System.Windows.Forms.ToolStripButton backToolStripButton;
-        private System.Windows.Forms.GroupBox libcGroupBox;
+        private System.Windows.Forms.GroupBox ibclGroupBox;
         private System.Windows.Forms.Button downloadFileButton;
-        private System.Windows.Forms.TreeView libcTreeView;
+        private System.Windows.Forms.TreeView ibclTreeView;
         private System.Windows.Forms.Panel progressInformationPanel;
         private System.Windows.Forms.GroupBox progressInformationGroupBox;
         private System.Windows.Forms.ProgressBar progressInformationBar;
-        private System.ComponentModel.BackgroundWorker libcBackgroundWorker;
-        private System.Windows.Forms.ImageList libcImageList;
+        private System.ComponentModel.BackgroundWorker ibclBackgroundWorker;
+        private System.Windows.Forms.ImageList ibclImageList;
         private System.ComponentModel.BackgroundWorker ibcBackgroundWorker;
 
     }

@@ -7,28 +7,28 @@ using System.IO;
 
 namespace GarriNor
 {
-    public partial class libcForm : Form
+    public partial class IBCLForm : Form
     {
         private IBCF ibcObj;
         private MainForm mainFormObj;
-        private IBCL libcObj;
+        private IBCL ibclObj;
         private IBCS securityObj;
         private string securityReport;
         private string internationalFont = "Arial";
         private string unicodeFont = "Arial Unicode MS";
 
-        public libcForm(IBCF ibcParameter, MainForm mainFormParameter, IBCS securityParameter)
+        public IBCLForm(IBCF ibcParameter, MainForm mainFormParameter, IBCS securityParameter)
         {
             InitializeComponent();
             updateUnicodeFont();
             ibcObj = ibcParameter;
             mainFormObj = mainFormParameter;
             securityObj = securityParameter;
-            libcObj = new IBCL();
+            ibclObj = new IBCL();
 
             // The catalogue download starts as soon as the form is built, so the progress panel is
             // shown before the user can act.
-            libcBackgroundWorker.RunWorkerAsync();
+            ibclBackgroundWorker.RunWorkerAsync();
         }
 
         private void updateUnicodeFont()
@@ -39,7 +39,7 @@ namespace GarriNor
 
                 if (unicodeFontCheck.Name == unicodeFont)
                 {
-                    libcTreeView.Font = unicodeFontCheck;
+                    ibclTreeView.Font = unicodeFontCheck;
                 }
                 else
                 {
@@ -49,12 +49,12 @@ namespace GarriNor
             catch (Exception) { }
         }
 
-        private void libcForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void IBCLForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Both temporary files, the catalogue and the last downloaded card, are removed on
             // close.
-            libcObj.DeleteTemporaryIBCL();
-            libcObj.DeleteTemporaryIBCF();
+            ibclObj.DeleteTemporaryIBCL();
+            ibclObj.DeleteTemporaryIBCF();
         }
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace GarriNor
         /// online, 1 licence rejected, 2 downloading the list, 3 list ready, 4 download failed. The
         /// catalogue is fetched whether or not the licence check passes.
         /// </summary>
-        private bool DownloadLIBC(BackgroundWorker worker, DoWorkEventArgs e)
+        private bool DownloadIBCL(BackgroundWorker worker, DoWorkEventArgs e)
         {
             bool returnResult = false;
 
@@ -98,7 +98,7 @@ namespace GarriNor
             worker.ReportProgress(2);
 
             //Temporary store the file on local hard drive
-            if (libcObj.DownloadTemporaryIBCL())
+            if (ibclObj.DownloadTemporaryIBCL())
             {
                 worker.ReportProgress(3);
 
@@ -114,26 +114,26 @@ namespace GarriNor
             return returnResult;
         }
 
-        private void libcBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void ibclBackgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
             BackgroundWorker worker = sender as BackgroundWorker;
             // The bool result decides in RunWorkerCompleted whether the tree is built.
-            e.Result = DownloadLIBC(worker, e);
+            e.Result = DownloadIBCL(worker, e);
         }
 
-        private void libcBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void ibclBackgroundWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             if (e.ProgressPercentage == 0)
             {
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Please wait: Contacting server ...";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
             }
             else if (e.ProgressPercentage == 1)
             {
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Please wait: Contacting server ...";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
 
                 MessageBox.Show(securityReport, "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -141,39 +141,39 @@ namespace GarriNor
             {
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Please wait: Downloading list ...";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
             }
             else if (e.ProgressPercentage == 3)
             {
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Please wait: Generating tree view ...";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
             }
             else if (e.ProgressPercentage == 4)
             {
                 //Can not download file
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Download list failed, please try again later.";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
                 MessageBox.Show("Download list failed, please try again later.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 this.Close();
             }
         }
 
-        private void libcBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void ibclBackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // On failure, or when the work threw, the progress panel stays in front. e.Result
             // throws when the work threw, so e.Error is checked first.
             if (e.Error == null && Convert.ToBoolean(e.Result) == true)
             {
                 GenerateList();
-                libcGroupBox.BringToFront();
+                ibclGroupBox.BringToFront();
                 progressInformationPanel.SendToBack();
             }
             else
             {
                 progressInformationPanel.BringToFront();
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
             }
         }
 
@@ -189,112 +189,112 @@ namespace GarriNor
             try
             {
                 //Clearing the image list
-                libcImageList.Images.Clear();
+                ibclImageList.Images.Clear();
                 //Adding images
-                libcImageList.Images.Add("Category", Properties.Resources.Open);
-                libcImageList.Images.Add("Subcategory", Properties.Resources.Open);
-                libcImageList.Images.Add("GarriNorFile", Properties.Resources.New);
+                ibclImageList.Images.Add("Category", Properties.Resources.Open);
+                ibclImageList.Images.Add("Subcategory", Properties.Resources.Open);
+                ibclImageList.Images.Add("GarriNorFile", Properties.Resources.New);
 
                 //Loading XML document
                 XmlDocument xmlDoc = new XmlDocument();
-                xmlDoc.Load(libcObj.TemporaryIBCLPath);
+                xmlDoc.Load(ibclObj.TemporaryIBCLPath);
 
                 //Get final node
-                XmlNodeList libcLLists = xmlDoc.GetElementsByTagName("GarriNorList");
-                XmlNode libcL = libcLLists.Item(0);
+                XmlNodeList ibclLists = xmlDoc.GetElementsByTagName("GarriNorList");
+                XmlNode ibclList = ibclLists.Item(0);
 
                 //Clearing treeView
-                libcTreeView.Nodes.Clear();
+                ibclTreeView.Nodes.Clear();
 
                 //Declaring some variables
-                string item = "", namespaceString = "", title = "", description = "", url = "", lastItem = "", lastSubItem = "";
+                string item = "", elementName = "", title = "", description = "", url = "", lastItem = "", lastSubItem = "";
 
                 //Looping in the first level of childs
-                for (int firstLevelIndex = 0; firstLevelIndex < libcL.ChildNodes.Count; firstLevelIndex++)
+                for (int firstLevelIndex = 0; firstLevelIndex < ibclList.ChildNodes.Count; firstLevelIndex++)
                 {
                     //Data in array
-                    namespaceString = libcL.ChildNodes[firstLevelIndex].Name;
+                    elementName = ibclList.ChildNodes[firstLevelIndex].Name;
                     // Every element at every level must carry Title and Description attributes,
                     // and file elements must also carry URL.
-                    title = libcL.ChildNodes[firstLevelIndex].Attributes["Title"].InnerXml;
-                    description = libcL.ChildNodes[firstLevelIndex].Attributes["Description"].InnerXml;
+                    title = ibclList.ChildNodes[firstLevelIndex].Attributes["Title"].InnerXml;
+                    description = ibclList.ChildNodes[firstLevelIndex].Attributes["Description"].InnerXml;
                     url = "";
 
                     // An element of any other type gets an empty key; later lookups by key then
                     // find the first node with that key.
                     item = "";
 
-                    if (namespaceString == "Category")
+                    if (elementName == "Category")
                     {
                         //Saving it
-                        item = namespaceString + "|" + title;
+                        item = elementName + "|" + title;
                     }
-                    else if (namespaceString == "GarriNorFile")
+                    else if (elementName == "GarriNorFile")
                     {
-                        url = libcL.ChildNodes[firstLevelIndex].Attributes["URL"].InnerXml;
+                        url = ibclList.ChildNodes[firstLevelIndex].Attributes["URL"].InnerXml;
 
                         //Saving it
-                        item = namespaceString + "|" + title + "|" + url;
+                        item = elementName + "|" + title + "|" + url;
                     }
 
                     //Add the node
-                    libcTreeView.Nodes.Add(item, title, namespaceString, namespaceString);
+                    ibclTreeView.Nodes.Add(item, title, elementName, elementName);
                     //Add the tooltip
-                    libcTreeView.Nodes[item].ToolTipText = description;
+                    ibclTreeView.Nodes[item].ToolTipText = description;
 
                     //Updating lastItem
                     lastItem = item;
 
                     //Looping in the second level of childs
-                    for (int secondLevelIndex = 0; secondLevelIndex < libcL.ChildNodes[firstLevelIndex].ChildNodes.Count; secondLevelIndex++)
+                    for (int secondLevelIndex = 0; secondLevelIndex < ibclList.ChildNodes[firstLevelIndex].ChildNodes.Count; secondLevelIndex++)
                     {
                         //Data in array
-                        namespaceString = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Name;
-                        title = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Attributes["Title"].InnerXml;
-                        description = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Attributes["Description"].InnerXml;
+                        elementName = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Name;
+                        title = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Attributes["Title"].InnerXml;
+                        description = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Attributes["Description"].InnerXml;
                         url = "";
 
                         item = "";
 
-                        if (namespaceString == "Subcategory")
+                        if (elementName == "Subcategory")
                         {
                             //Saving it
-                            item = namespaceString + "|" + title;
+                            item = elementName + "|" + title;
                         }
-                        else if (namespaceString == "GarriNorFile")
+                        else if (elementName == "GarriNorFile")
                         {
-                            url = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Attributes["URL"].InnerXml;
+                            url = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].Attributes["URL"].InnerXml;
 
                             //Saving it
-                            item = namespaceString + "|" + title + "|" + url;
+                            item = elementName + "|" + title + "|" + url;
                         }
 
                         //Add the node
-                        libcTreeView.Nodes[lastItem].Nodes.Add(item, title, namespaceString, namespaceString);
+                        ibclTreeView.Nodes[lastItem].Nodes.Add(item, title, elementName, elementName);
                         //Add the tooltip
-                        libcTreeView.Nodes[lastItem].Nodes[item].ToolTipText = description;
+                        ibclTreeView.Nodes[lastItem].Nodes[item].ToolTipText = description;
 
                         //Updating lastSubItem
                         lastSubItem = item;
 
                         //Looping in the third level of childs
-                        for (int thirdLevelIndex = 0; thirdLevelIndex < libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes.Count; thirdLevelIndex++)
+                        for (int thirdLevelIndex = 0; thirdLevelIndex < ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes.Count; thirdLevelIndex++)
                         {
                             //Data in array
-                            namespaceString = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Name;
-                            title = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Attributes["Title"].InnerXml;
-                            description = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Attributes["Description"].InnerXml;
+                            elementName = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Name;
+                            title = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Attributes["Title"].InnerXml;
+                            description = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Attributes["Description"].InnerXml;
                             // Third-level elements are always treated as files and must have a
                             // URL.
-                            url = libcL.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Attributes["URL"].InnerXml;
+                            url = ibclList.ChildNodes[firstLevelIndex].ChildNodes[secondLevelIndex].ChildNodes[thirdLevelIndex].Attributes["URL"].InnerXml;
 
                             //Saving it
-                            item = namespaceString + "|" + title + "|" + url;
+                            item = elementName + "|" + title + "|" + url;
 
                             //Add the node
-                            libcTreeView.Nodes[lastItem].Nodes[lastSubItem].Nodes.Add(item, title, namespaceString, namespaceString);
+                            ibclTreeView.Nodes[lastItem].Nodes[lastSubItem].Nodes.Add(item, title, elementName, elementName);
                             //Add the tooltip
-                            libcTreeView.Nodes[lastItem].Nodes[lastSubItem].Nodes[item].ToolTipText = description;
+                            ibclTreeView.Nodes[lastItem].Nodes[lastSubItem].Nodes[item].ToolTipText = description;
                         }
                     }
                 }
@@ -302,16 +302,16 @@ namespace GarriNor
             catch (Exception) { }
         }
 
-        private void libcTreeView_DoubleClick(Object sender, EventArgs e)
+        private void ibclTreeView_DoubleClick(Object sender, EventArgs e)
         {
             try
             {
                 //Checking if it is selected
-                if (libcTreeView.SelectedNode.IsSelected == true)
+                if (ibclTreeView.SelectedNode.IsSelected == true)
                 {
                     // Double-click passes false so clicking a category or subcategory, which also
                     // expands it, shows no message.
-                    libcTreeView_DownloadSelectedFile(libcTreeView.SelectedNode.Name, false);
+                    ibclTreeView_DownloadSelectedFile(ibclTreeView.SelectedNode.Name, false);
                 }
             }
             catch (Exception) { }
@@ -322,25 +322,25 @@ namespace GarriNor
             try
             {
                 //Checking if it is selected
-                if (libcTreeView.SelectedNode.IsSelected == true)
+                if (ibclTreeView.SelectedNode.IsSelected == true)
                 {
-                    libcTreeView_DownloadSelectedFile(libcTreeView.SelectedNode.Name, true);
+                    ibclTreeView_DownloadSelectedFile(ibclTreeView.SelectedNode.Name, true);
                 }
             }
             catch (Exception) { }
         }
 
-        private void libcTreeView_DownloadSelectedFile(string nodeSelected, bool showSelectionMessage)
+        private void ibclTreeView_DownloadSelectedFile(string nodeSelected, bool showSelectionMessage)
         {
             //Data saved from TreeView
-            string[] libcDataHolder = nodeSelected.Split((char)'|');
+            string[] ibclDataHolder = nodeSelected.Split((char)'|');
 
             //Start downloading
-            if (libcDataHolder[0] == "GarriNorFile")
+            if (ibclDataHolder[0] == "GarriNorFile")
             {
                 // RunWorkerAsync throws if a download is already running; the callers' catch
                 // blocks swallow it.
-                ibcBackgroundWorker.RunWorkerAsync(libcDataHolder[2]);
+                ibcBackgroundWorker.RunWorkerAsync(ibclDataHolder[2]);
             }
             else if (showSelectionMessage)
             {
@@ -360,7 +360,7 @@ namespace GarriNor
             worker.ReportProgress(0);
 
             //Temporary store the file on local hard drive
-            if (libcObj.DownloadTemporaryIBCF(fileURL))
+            if (ibclObj.DownloadTemporaryIBCF(fileURL))
             {
                 worker.ReportProgress(1);
 
@@ -388,20 +388,20 @@ namespace GarriNor
             {
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Please wait. Downloading file ...";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
             }
             else if (e.ProgressPercentage == 1)
             {
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Please wait. Updating main form ...";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
             }
             else if (e.ProgressPercentage == 2)
             {
                 //Can not download file
                 progressInformationPanel.BringToFront();
                 progressInformationGroupBox.Text = "Download file failed, please try again later.";
-                libcGroupBox.SendToBack();
+                ibclGroupBox.SendToBack();
                 MessageBox.Show("Download file failed, please try again later.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -412,7 +412,7 @@ namespace GarriNor
             {
                 // The downloaded card overwrites the main form's working file before the main form
                 // reloads from it.
-                File.Copy(libcObj.TemporaryIBCFPath, ibcObj.TemporaryPath, true);
+                File.Copy(ibclObj.TemporaryIBCFPath, ibcObj.TemporaryPath, true);
 
                 // Clearing the save path means the loaded card is not tied to any file the user
                 // saved earlier.
@@ -422,12 +422,12 @@ namespace GarriNor
                 //Saying finish
                 MessageBox.Show("Download file done!", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
-                libcGroupBox.BringToFront();
+                ibclGroupBox.BringToFront();
                 progressInformationPanel.SendToBack();
             }
             else
             {
-                libcGroupBox.BringToFront();
+                ibclGroupBox.BringToFront();
                 progressInformationPanel.SendToBack();
             }
         }
@@ -437,11 +437,11 @@ namespace GarriNor
             this.Close();
         }
 
-        private void libcForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void IBCLForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is refused while either download runs, so the worker never reports to a
             // closed form and the temporary files are not deleted mid-download.
-            if (libcBackgroundWorker.IsBusy || ibcBackgroundWorker.IsBusy)
+            if (ibclBackgroundWorker.IsBusy || ibcBackgroundWorker.IsBusy)
             {
                 e.Cancel = true;
             }
