@@ -28,8 +28,8 @@ namespace GarriNor
 				// These values start at 1 and are only overwritten for the three recognised
 				// layouts. Any other RowsColumns value leaves a near-empty 1-pixel grid rather
 				// than throwing.
-				float cellWidth = 1.0f;
-				float squareSize = 1.0f;
+				float cardWidth = 1.0f;
+				float cardHeight = 1.0f;
 				float x1Vertical = 1.0f;
 				float x2Vertical = 1.0f;
 				float x3Vertical = 1.0f;
@@ -55,96 +55,96 @@ namespace GarriNor
 							// it. Example for a 420 x 320 panel: size is 400 x 300, so a 3 x 3
 							// card with heading is 225 wide and 300 tall, and x1Vertical is 10 +
 							// 200 - 112.5 = 97.5.
-							cellWidth = size.Height * 3.0f / 4.0f;
+							cardWidth = size.Height * 3.0f / 4.0f;
 						} else if (ibcObj.RowsColumns == "5 x 5") {
-							cellWidth = size.Height * 5.0f / 6.0f;
+							cardWidth = size.Height * 5.0f / 6.0f;
 						} else if (ibcObj.RowsColumns == "7 x 7") {
-							cellWidth = size.Height * 7.0f / 8.0f;
+							cardWidth = size.Height * 7.0f / 8.0f;
 						}
-						squareSize = size.Height;
-						x1Vertical = 10 + size.Width / 2.0f - cellWidth / 2.0f;
+						cardHeight = size.Height;
+						x1Vertical = 10 + size.Width / 2.0f - cardWidth / 2.0f;
 						x1Horizontal = 10.0f;
 					} else {
 						// For a portrait or square panel, width is the limit and height is derived
 						// from it. Example: at 300 wide, a 3 x 3 card with heading is 400 tall,
 						// centred vertically on x1Horizontal.
-						cellWidth = size.Width;
-						squareSize = 1.0f;
+						cardWidth = size.Width;
+						cardHeight = 1.0f;
 						if (ibcObj.RowsColumns == "3 x 3") {
-							squareSize = size.Width * 4.0f / 3.0f;
+							cardHeight = size.Width * 4.0f / 3.0f;
 						} else if (ibcObj.RowsColumns == "5 x 5") {
-							squareSize = size.Width * 6.0f / 5.0f;
+							cardHeight = size.Width * 6.0f / 5.0f;
 						} else if (ibcObj.RowsColumns == "7 x 7") {
-							squareSize = size.Width * 8.0f / 7.0f;
+							cardHeight = size.Width * 8.0f / 7.0f;
 						}
 						x1Vertical = 10.0f;
-						x1Horizontal = 10 + size.Height / 2.0f - squareSize / 2.0f;
+						x1Horizontal = 10 + size.Height / 2.0f - cardHeight / 2.0f;
 					}
 
 					// Gridlines split the width into n columns and the height into n + 1 rows.
 					// Vertical lines start at x2Horizontal so they do not cross the heading row.
 					if (ibcObj.RowsColumns == "3 x 3") {
-						x2Vertical = x1Vertical + cellWidth * 1.0f / 3;
-						x3Vertical = x1Vertical + cellWidth * 2.0f / 3;
-						x2Horizontal = x1Horizontal + squareSize * 1.0f / 4;
-						x3Horizontal = x1Horizontal + squareSize * 2.0f / 4;
-						x4Horizontal = x1Horizontal + squareSize * 3.0f / 4;
-						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x2Horizontal, x2Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x2Horizontal, x3Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cellWidth, x2Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cellWidth, x3Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cellWidth, x4Horizontal);
+						x2Vertical = x1Vertical + cardWidth * 1.0f / 3;
+						x3Vertical = x1Vertical + cardWidth * 2.0f / 3;
+						x2Horizontal = x1Horizontal + cardHeight * 1.0f / 4;
+						x3Horizontal = x1Horizontal + cardHeight * 2.0f / 4;
+						x4Horizontal = x1Horizontal + cardHeight * 3.0f / 4;
+						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x2Horizontal, x2Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x2Horizontal, x3Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cardWidth, x2Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cardWidth, x3Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cardWidth, x4Horizontal);
 					} else if (ibcObj.RowsColumns == "5 x 5") {
-						x2Vertical = x1Vertical + cellWidth * 1.0f / 5;
-						x3Vertical = x1Vertical + cellWidth * 2.0f / 5;
-						x4Vertical = x1Vertical + cellWidth * 3.0f / 5;
-						x5Vertical = x1Vertical + cellWidth * 4.0f / 5;
-						x2Horizontal = x1Horizontal + squareSize * 1.0f / 6;
-						x3Horizontal = x1Horizontal + squareSize * 2.0f / 6;
-						x4Horizontal = x1Horizontal + squareSize * 3.0f / 6;
-						x5Horizontal = x1Horizontal + squareSize * 4.0f / 6;
-						x6Horizontal = x1Horizontal + squareSize * 5.0f / 6;
-						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x2Horizontal, x2Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x2Horizontal, x3Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x2Horizontal, x4Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x2Horizontal, x5Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cellWidth, x2Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cellWidth, x3Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cellWidth, x4Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cellWidth, x5Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x6Horizontal, x1Vertical + cellWidth, x6Horizontal);
+						x2Vertical = x1Vertical + cardWidth * 1.0f / 5;
+						x3Vertical = x1Vertical + cardWidth * 2.0f / 5;
+						x4Vertical = x1Vertical + cardWidth * 3.0f / 5;
+						x5Vertical = x1Vertical + cardWidth * 4.0f / 5;
+						x2Horizontal = x1Horizontal + cardHeight * 1.0f / 6;
+						x3Horizontal = x1Horizontal + cardHeight * 2.0f / 6;
+						x4Horizontal = x1Horizontal + cardHeight * 3.0f / 6;
+						x5Horizontal = x1Horizontal + cardHeight * 4.0f / 6;
+						x6Horizontal = x1Horizontal + cardHeight * 5.0f / 6;
+						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x2Horizontal, x2Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x2Horizontal, x3Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x2Horizontal, x4Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x2Horizontal, x5Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cardWidth, x2Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cardWidth, x3Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cardWidth, x4Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cardWidth, x5Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x6Horizontal, x1Vertical + cardWidth, x6Horizontal);
 					} else if (ibcObj.RowsColumns == "7 x 7") {
-						x2Vertical = x1Vertical + cellWidth * 1.0f / 7;
-						x3Vertical = x1Vertical + cellWidth * 2.0f / 7;
-						x4Vertical = x1Vertical + cellWidth * 3.0f / 7;
-						x5Vertical = x1Vertical + cellWidth * 4.0f / 7;
-						x6Vertical = x1Vertical + cellWidth * 5.0f / 7;
-						x7Vertical = x1Vertical + cellWidth * 6.0f / 7;
-						x2Horizontal = x1Horizontal + squareSize * 1.0f / 8;
-						x3Horizontal = x1Horizontal + squareSize * 2.0f / 8;
-						x4Horizontal = x1Horizontal + squareSize * 3.0f / 8;
-						x5Horizontal = x1Horizontal + squareSize * 4.0f / 8;
-						x6Horizontal = x1Horizontal + squareSize * 5.0f / 8;
-						x7Horizontal = x1Horizontal + squareSize * 6.0f / 8;
-						x8Horizontal = x1Horizontal + squareSize * 7.0f / 8;
-						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x2Horizontal, x2Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x2Horizontal, x3Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x2Horizontal, x4Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x2Horizontal, x5Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x6Vertical, x2Horizontal, x6Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x7Vertical, x2Horizontal, x7Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cellWidth, x2Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cellWidth, x3Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cellWidth, x4Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cellWidth, x5Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x6Horizontal, x1Vertical + cellWidth, x6Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x7Horizontal, x1Vertical + cellWidth, x7Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x8Horizontal, x1Vertical + cellWidth, x8Horizontal);
+						x2Vertical = x1Vertical + cardWidth * 1.0f / 7;
+						x3Vertical = x1Vertical + cardWidth * 2.0f / 7;
+						x4Vertical = x1Vertical + cardWidth * 3.0f / 7;
+						x5Vertical = x1Vertical + cardWidth * 4.0f / 7;
+						x6Vertical = x1Vertical + cardWidth * 5.0f / 7;
+						x7Vertical = x1Vertical + cardWidth * 6.0f / 7;
+						x2Horizontal = x1Horizontal + cardHeight * 1.0f / 8;
+						x3Horizontal = x1Horizontal + cardHeight * 2.0f / 8;
+						x4Horizontal = x1Horizontal + cardHeight * 3.0f / 8;
+						x5Horizontal = x1Horizontal + cardHeight * 4.0f / 8;
+						x6Horizontal = x1Horizontal + cardHeight * 5.0f / 8;
+						x7Horizontal = x1Horizontal + cardHeight * 6.0f / 8;
+						x8Horizontal = x1Horizontal + cardHeight * 7.0f / 8;
+						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x2Horizontal, x2Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x2Horizontal, x3Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x2Horizontal, x4Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x2Horizontal, x5Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x6Vertical, x2Horizontal, x6Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x7Vertical, x2Horizontal, x7Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cardWidth, x2Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cardWidth, x3Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cardWidth, x4Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cardWidth, x5Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x6Horizontal, x1Vertical + cardWidth, x6Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x7Horizontal, x1Vertical + cardWidth, x7Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x8Horizontal, x1Vertical + cardWidth, x8Horizontal);
 					}
 
 					// The heading box is the top row inset 3 pixels on each side, which keeps text
 					// off the 3-pixel border lines.
-					SizeF headingSize = new SizeF(cellWidth - 3.0f - 3.0f, x2Horizontal - x1Horizontal - 3.0f -3.0f);
+					SizeF headingSize = new SizeF(cardWidth - 3.0f - 3.0f, x2Horizontal - x1Horizontal - 3.0f -3.0f);
 					RectangleF headingRect = new RectangleF(x1Vertical + 3.0f, x1Horizontal + 3.0f, headingSize.Width, headingSize.Height);
 					StringFormat headingRectAlign = new StringFormat();
 					headingRectAlign.Alignment = StringAlignment.Center;
@@ -175,76 +175,76 @@ namespace GarriNor
 					if (size.Width > size.Height) {
 						x1Vertical = 10 + size.Width / 2.0f - size.Height / 2.0f;
 						x1Horizontal = 10.0f;
-						cellWidth = size.Height;
-						squareSize = size.Height;
+						cardWidth = size.Height;
+						cardHeight = size.Height;
 					} else {
 						x1Vertical = 10.0f;
 						x1Horizontal = 10 + size.Height / 2.0f - size.Width / 2.0f;
-						cellWidth = size.Width;
-						squareSize = size.Width;
+						cardWidth = size.Width;
+						cardHeight = size.Width;
 					}
 
 					if (ibcObj.RowsColumns == "3 x 3") {
-						x2Vertical = x1Vertical + cellWidth * 1.0f / 3;
-						x3Vertical = x1Vertical + cellWidth * 2.0f / 3;
-						x2Horizontal = x1Horizontal + squareSize * 1.0f / 3;
-						x3Horizontal = x1Horizontal + squareSize * 2.0f / 3;
-						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x1Horizontal, x2Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x1Horizontal, x3Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cellWidth, x2Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cellWidth, x3Horizontal);
+						x2Vertical = x1Vertical + cardWidth * 1.0f / 3;
+						x3Vertical = x1Vertical + cardWidth * 2.0f / 3;
+						x2Horizontal = x1Horizontal + cardHeight * 1.0f / 3;
+						x3Horizontal = x1Horizontal + cardHeight * 2.0f / 3;
+						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x1Horizontal, x2Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x1Horizontal, x3Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cardWidth, x2Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cardWidth, x3Horizontal);
 					} else if (ibcObj.RowsColumns == "5 x 5") {
-						x2Vertical = x1Vertical + cellWidth * 1.0f / 5;
-						x3Vertical = x1Vertical + cellWidth * 2.0f / 5;
-						x4Vertical = x1Vertical + cellWidth * 3.0f / 5;
-						x5Vertical = x1Vertical + cellWidth * 4.0f / 5;
-						x2Horizontal = x1Horizontal + squareSize * 1.0f / 5;
-						x3Horizontal = x1Horizontal + squareSize * 2.0f / 5;
-						x4Horizontal = x1Horizontal + squareSize * 3.0f / 5;
-						x5Horizontal = x1Horizontal + squareSize * 4.0f / 5;
-						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x1Horizontal, x2Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x1Horizontal, x3Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x1Horizontal, x4Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x1Horizontal, x5Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cellWidth, x2Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cellWidth, x3Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cellWidth, x4Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cellWidth, x5Horizontal);
+						x2Vertical = x1Vertical + cardWidth * 1.0f / 5;
+						x3Vertical = x1Vertical + cardWidth * 2.0f / 5;
+						x4Vertical = x1Vertical + cardWidth * 3.0f / 5;
+						x5Vertical = x1Vertical + cardWidth * 4.0f / 5;
+						x2Horizontal = x1Horizontal + cardHeight * 1.0f / 5;
+						x3Horizontal = x1Horizontal + cardHeight * 2.0f / 5;
+						x4Horizontal = x1Horizontal + cardHeight * 3.0f / 5;
+						x5Horizontal = x1Horizontal + cardHeight * 4.0f / 5;
+						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x1Horizontal, x2Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x1Horizontal, x3Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x1Horizontal, x4Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x1Horizontal, x5Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cardWidth, x2Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cardWidth, x3Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cardWidth, x4Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cardWidth, x5Horizontal);
 					} else if (ibcObj.RowsColumns == "7 x 7") {
-						x2Vertical = x1Vertical + cellWidth * 1.0f / 7;
-						x3Vertical = x1Vertical + cellWidth * 2.0f / 7;
-						x4Vertical = x1Vertical + cellWidth * 3.0f / 7;
-						x5Vertical = x1Vertical + cellWidth * 4.0f / 7;
-						x6Vertical = x1Vertical + cellWidth * 5.0f / 7;
-						x7Vertical = x1Vertical + cellWidth * 6.0f / 7;
-						x2Horizontal = x1Horizontal + squareSize * 1.0f / 7;
-						x3Horizontal = x1Horizontal + squareSize * 2.0f / 7;
-						x4Horizontal = x1Horizontal + squareSize * 3.0f / 7;
-						x5Horizontal = x1Horizontal + squareSize * 4.0f / 7;
-						x6Horizontal = x1Horizontal + squareSize * 5.0f / 7;
-						x7Horizontal = x1Horizontal + squareSize * 6.0f / 7;
-						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x1Horizontal, x2Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x1Horizontal, x3Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x1Horizontal, x4Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x1Horizontal, x5Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x6Vertical, x1Horizontal, x6Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x7Vertical, x1Horizontal, x7Vertical, x1Horizontal + squareSize);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cellWidth, x2Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cellWidth, x3Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cellWidth, x4Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cellWidth, x5Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x6Horizontal, x1Vertical + cellWidth, x6Horizontal);
-						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x7Horizontal, x1Vertical + cellWidth, x7Horizontal);
+						x2Vertical = x1Vertical + cardWidth * 1.0f / 7;
+						x3Vertical = x1Vertical + cardWidth * 2.0f / 7;
+						x4Vertical = x1Vertical + cardWidth * 3.0f / 7;
+						x5Vertical = x1Vertical + cardWidth * 4.0f / 7;
+						x6Vertical = x1Vertical + cardWidth * 5.0f / 7;
+						x7Vertical = x1Vertical + cardWidth * 6.0f / 7;
+						x2Horizontal = x1Horizontal + cardHeight * 1.0f / 7;
+						x3Horizontal = x1Horizontal + cardHeight * 2.0f / 7;
+						x4Horizontal = x1Horizontal + cardHeight * 3.0f / 7;
+						x5Horizontal = x1Horizontal + cardHeight * 4.0f / 7;
+						x6Horizontal = x1Horizontal + cardHeight * 5.0f / 7;
+						x7Horizontal = x1Horizontal + cardHeight * 6.0f / 7;
+						g.DrawLine(new Pen(Color.Black, 3.0f), x2Vertical, x1Horizontal, x2Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x3Vertical, x1Horizontal, x3Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x4Vertical, x1Horizontal, x4Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x5Vertical, x1Horizontal, x5Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x6Vertical, x1Horizontal, x6Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x7Vertical, x1Horizontal, x7Vertical, x1Horizontal + cardHeight);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x2Horizontal, x1Vertical + cardWidth, x2Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x3Horizontal, x1Vertical + cardWidth, x3Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x4Horizontal, x1Vertical + cardWidth, x4Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x5Horizontal, x1Vertical + cardWidth, x5Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x6Horizontal, x1Vertical + cardWidth, x6Horizontal);
+						g.DrawLine(new Pen(Color.Black, 3.0f), x1Vertical, x7Horizontal, x1Vertical + cardWidth, x7Horizontal);
 					}
 				}
 				// The outer border is drawn once after either branch, because the branches draw
 				// only the inner lines.
-				g.DrawRectangle(new Pen(Color.Black, 3.0f), x1Vertical, x1Horizontal, cellWidth, squareSize);
+				g.DrawRectangle(new Pen(Color.Black, 3.0f), x1Vertical, x1Horizontal, cardWidth, cardHeight);
 
 				// Draw word and pictures
 				SizeF gridSize = new SizeF(x2Vertical - x1Vertical - 3.0f -3.0f, x2Horizontal - x1Horizontal - 3.0f -3.0f);
-				// The arrays are sized for the largest 7 x 7 layout. Only the top-left k by l
-				// block is filled and read.
+				// The arrays are sized for the largest 7 x 7 layout. Only the top-left block, rows by
+				// columns, is filled and read.
 				RectangleF[,] cellRect = new RectangleF[7, 7];
 				SizeF[,] pictureSize = new SizeF[7, 7];
 				RectangleF[,] wordRect = new RectangleF[7, 7];
@@ -267,8 +267,8 @@ namespace GarriNor
 				SizeF measuringSize4 = new SizeF();
 				SizeF measuringSize5 = new SizeF();
 				string[,] printCallWord = new string[7, 7];
-				int k = 0;
-				int l = 0;
+				int rows = 0;
+				int columns = 0;
 				int freeSpaceRow = 0;
 				int freeSpaceColumn = 0;
 				string printCallType = "";
@@ -298,10 +298,10 @@ namespace GarriNor
 						cellRect[2, 1] = new RectangleF(x2Vertical + 3.0f, x3Horizontal + 3.0f, gridSize.Width, gridSize.Width);
 						cellRect[2, 2] = new RectangleF(x3Vertical + 3.0f, x3Horizontal + 3.0f, gridSize.Width, gridSize.Width);
 					}
-					// k and l bound the drawing loop. The free space sits in the middle cell, at
-					// index n / 2 for odd n.
-					k = 3;
-					l = 3;
+					// rows and columns bound the drawing loop. The free space sits in the middle cell,
+					// at index n / 2 for odd n.
+					rows = 3;
+					columns = 3;
 					freeSpaceRow = 1;
 					freeSpaceColumn = 1;
 				} else if (ibcObj.RowsColumns == "5 x 5") {
@@ -358,8 +358,8 @@ namespace GarriNor
 						cellRect[4, 3] = new RectangleF(x4Vertical + 3.0f, x5Horizontal + 3.0f, gridSize.Width, gridSize.Width);
 						cellRect[4, 4] = new RectangleF(x5Vertical + 3.0f, x5Horizontal + 3.0f, gridSize.Width, gridSize.Width);
 					}
-					k = 5;
-					l = 5;
+					rows = 5;
+					columns = 5;
 					freeSpaceRow = 2;
 					freeSpaceColumn = 2;
 				} else if (ibcObj.RowsColumns == "7 x 7") {
@@ -464,8 +464,8 @@ namespace GarriNor
 						cellRect[6, 5] = new RectangleF(x6Vertical + 3.0f, x7Horizontal + 3.0f, gridSize.Width, gridSize.Width);
 						cellRect[6, 6] = new RectangleF(x7Vertical + 3.0f, x7Horizontal + 3.0f, gridSize.Width, gridSize.Width);
 					}
-					k = 7;
-					l = 7;
+					rows = 7;
+					columns = 7;
 					freeSpaceRow = 3;
 					freeSpaceColumn = 3;
 				}
@@ -473,8 +473,8 @@ namespace GarriNor
 				// The call-list index restarts at 0 on every redraw, so the same card always shows
 				// items in list order.
 				ibcObj.CallListItemIndex = 0;
-				for (int i = 0; i < k; i++) {
-					for (int j = 0; j < l; j++) {
+				for (int i = 0; i < rows; i++) {
+					for (int j = 0; j < columns; j++) {
 						// This advances past items while ShowCallListItem is false. It is bounded
 						// by NumberOfCallListItem, so it ends even if no further item shows.
 						while(!ibcObj.ShowCallListItem && ibcObj.CallListItemIndex < ibcObj.NumberOfCallListItem()) {
