@@ -38,8 +38,8 @@ namespace GarriNor
 			// Create Bingo Card
 			// ****************
 			// create background
-			float mySquareWidth = 1;
-			float mySquareHeight = 1;
+			float myBingoCardWidth = 1;
+			float myBingoCardHeight = 1;
 			float myBingoCardX = 1;
 			float myBingoCardY = 1;
 
@@ -75,20 +75,20 @@ namespace GarriNor
 					// of 1.
 					if (ibcObj.RowsColumns == "3 x 3")
 					{
-						mySquareWidth = ((float)region.Height) * 3 / 4;
+						myBingoCardWidth = region.Height * 3 / 4;
 					}
 					else if (ibcObj.RowsColumns == "5 x 5")
 					{
-						mySquareWidth = ((float)region.Height) * 5 / 6;
+						myBingoCardWidth = region.Height * 5 / 6;
 					}
 					else if (ibcObj.RowsColumns == "7 x 7")
 					{
-						mySquareWidth = ((float)region.Height) * 7 / 8;
+						myBingoCardWidth = region.Height * 7 / 8;
 					}
-					// If RowsColumns matches none of the three strings, mySquareWidth stays 1 and
+					// If RowsColumns matches none of the three strings, myBingoCardWidth stays 1 and
 					// every later size comes from that value.
-					mySquareHeight = (float) region.Height;
-					myBingoCardX = region.X + ((float)region.Width) / 2 - ((float)mySquareWidth) / 2;
+					myBingoCardHeight = region.Height;
+					myBingoCardX = region.X + region.Width / 2 - myBingoCardWidth / 2;
 					myBingoCardY = region.Y;
 				}
 				else
@@ -96,99 +96,99 @@ namespace GarriNor
 					// The width is fixed to the region width and the height grows to (n+1)/n of
 					// it. If the region is not tall enough for that, the card is centred and
 					// sticks out above and below the region.
-					mySquareWidth = (float)region.Width;
-					mySquareHeight = 1f;
+					myBingoCardWidth = region.Width;
+					myBingoCardHeight = 1f;
 					if (ibcObj.RowsColumns == "3 x 3")
 					{
-						mySquareHeight = ((float)region.Width) * 4 / 3;
+						myBingoCardHeight = region.Width * 4 / 3;
 					}
 					else if (ibcObj.RowsColumns == "5 x 5")
 					{
-						mySquareHeight = ((float)region.Width ) * 6 / 5;
+						myBingoCardHeight = region.Width * 6 / 5;
 					}
 					else if (ibcObj.RowsColumns == "7 x 7")
 					{
-						mySquareHeight = ((float)region.Width) * 8 / 7;
+						myBingoCardHeight = region.Width * 8 / 7;
 					}
 					myBingoCardX = region.X;
-					// Centres the card vertically; the offset is negative when mySquareHeight is
+					// Centres the card vertically; the offset is negative when myBingoCardHeight is
 					// greater than region.Height.
-					myBingoCardY = region.Y + ((float)region.Height) / 2 - ((float)mySquareHeight) / 2;
+					myBingoCardY = region.Y + region.Height / 2 - myBingoCardHeight / 2;
 				}
 
 				// Vertical lines start at myLine3Y, the bottom of the heading row, so the heading
 				// stays one merged box across the full width.
 				if (ibcObj.RowsColumns == "3 x 3")
 				{
-					myLine1X = (float)myBingoCardX +(mySquareWidth /3);
-					myLine2X = (float)myBingoCardX + (mySquareWidth*2/3);
+					myLine1X = myBingoCardX +(myBingoCardWidth /3);
+					myLine2X = myBingoCardX + (myBingoCardWidth*2/3);
 					// The heading card has n+1 rows, so rows are quarters here, sixths for 5 x 5
 					// and eighths for 7 x 7, and myLine3Y is the bottom of the heading.
-					myLine3Y = (float)myBingoCardY + (mySquareHeight/4);
-					myLine4Y = (float)myBingoCardY + (mySquareHeight*2/4);
-					myLine5Y = (float)myBingoCardY + (mySquareHeight*3/4);
+					myLine3Y = myBingoCardY + (myBingoCardHeight/4);
+					myLine4Y = myBingoCardY + (myBingoCardHeight*2/4);
+					myLine5Y = myBingoCardY + (myBingoCardHeight*3/4);
 
-					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myLine3Y, myLine1X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myLine3Y, myLine2X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + mySquareWidth, myLine3Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + mySquareWidth, myLine4Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + mySquareWidth, myLine5Y);
+					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myLine3Y, myLine1X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myLine3Y, myLine2X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + myBingoCardWidth, myLine3Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + myBingoCardWidth, myLine4Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + myBingoCardWidth, myLine5Y);
 				}
 				else if (ibcObj.RowsColumns == "5 x 5")
 				{
-					myLine1X = (float)myBingoCardX + (mySquareWidth / 5);
-					myLine2X = (float)myBingoCardX + (mySquareWidth * 2 / 5);
-					myLine3X = (float)myBingoCardX + (mySquareWidth * 3 / 5);
-					myLine4X = (float)myBingoCardX + (mySquareWidth * 4 / 5);
-					myLine3Y = (float)myBingoCardY + (mySquareHeight*1/6);
-					myLine4Y = (float)myBingoCardY + (mySquareHeight*2/6);
-					myLine5Y = (float)myBingoCardY + (mySquareHeight*3/6);
-					myLine6Y = (float)myBingoCardY + (mySquareHeight*4/6);
-					myLine7Y = (float)myBingoCardY + (mySquareHeight*5/6);
+					myLine1X = myBingoCardX + (myBingoCardWidth / 5);
+					myLine2X = myBingoCardX + (myBingoCardWidth * 2 / 5);
+					myLine3X = myBingoCardX + (myBingoCardWidth * 3 / 5);
+					myLine4X = myBingoCardX + (myBingoCardWidth * 4 / 5);
+					myLine3Y = myBingoCardY + (myBingoCardHeight*1/6);
+					myLine4Y = myBingoCardY + (myBingoCardHeight*2/6);
+					myLine5Y = myBingoCardY + (myBingoCardHeight*3/6);
+					myLine6Y = myBingoCardY + (myBingoCardHeight*4/6);
+					myLine7Y = myBingoCardY + (myBingoCardHeight*5/6);
 
-					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myLine3Y, myLine1X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myLine3Y, myLine2X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myLine3Y, myLine3X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myLine3Y, myLine4X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + mySquareWidth, myLine3Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + mySquareWidth, myLine4Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + mySquareWidth, myLine5Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + mySquareWidth, myLine6Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine7Y, myBingoCardX + mySquareWidth, myLine7Y);
+					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myLine3Y, myLine1X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myLine3Y, myLine2X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myLine3Y, myLine3X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myLine3Y, myLine4X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + myBingoCardWidth, myLine3Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + myBingoCardWidth, myLine4Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + myBingoCardWidth, myLine5Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + myBingoCardWidth, myLine6Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine7Y, myBingoCardX + myBingoCardWidth, myLine7Y);
 				}
 				else if (ibcObj.RowsColumns == "7 x 7")
 				{
-					myLine1X = (float)myBingoCardX + (mySquareWidth / 7);
-					myLine2X = (float)myBingoCardX + (mySquareWidth * 2 / 7);
-					myLine3X = (float)myBingoCardX + (mySquareWidth * 3 / 7);
-					myLine4X = (float)myBingoCardX + (mySquareWidth * 4 / 7);
-					myLine5X = (float)myBingoCardX + (mySquareWidth * 5 / 7);
-					myLine6X = (float)myBingoCardX + (mySquareWidth * 6 / 7);
-					myLine3Y = (float)myBingoCardY + (mySquareHeight*1/8);
-					myLine4Y = (float)myBingoCardY + (mySquareHeight*2/8);
-					myLine5Y = (float)myBingoCardY + (mySquareHeight*3/8);
-					myLine6Y = (float)myBingoCardY + (mySquareHeight*4/8);
-					myLine7Y = (float)myBingoCardY + (mySquareHeight*5/8);
-					myLine8Y = (float)myBingoCardY + (mySquareHeight*6/8);
-					myLine9Y = (float)myBingoCardY + (mySquareHeight*7/8);
+					myLine1X = myBingoCardX + (myBingoCardWidth / 7);
+					myLine2X = myBingoCardX + (myBingoCardWidth * 2 / 7);
+					myLine3X = myBingoCardX + (myBingoCardWidth * 3 / 7);
+					myLine4X = myBingoCardX + (myBingoCardWidth * 4 / 7);
+					myLine5X = myBingoCardX + (myBingoCardWidth * 5 / 7);
+					myLine6X = myBingoCardX + (myBingoCardWidth * 6 / 7);
+					myLine3Y = myBingoCardY + (myBingoCardHeight*1/8);
+					myLine4Y = myBingoCardY + (myBingoCardHeight*2/8);
+					myLine5Y = myBingoCardY + (myBingoCardHeight*3/8);
+					myLine6Y = myBingoCardY + (myBingoCardHeight*4/8);
+					myLine7Y = myBingoCardY + (myBingoCardHeight*5/8);
+					myLine8Y = myBingoCardY + (myBingoCardHeight*6/8);
+					myLine9Y = myBingoCardY + (myBingoCardHeight*7/8);
 
-					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myLine3Y, myLine1X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myLine3Y, myLine2X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myLine3Y, myLine3X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myLine3Y, myLine4X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine5X, myLine3Y, myLine5X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine6X, myLine3Y, myLine6X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + mySquareWidth, myLine3Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + mySquareWidth, myLine4Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + mySquareWidth, myLine5Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + mySquareWidth, myLine6Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine7Y, myBingoCardX + mySquareWidth, myLine7Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine8Y, myBingoCardX + mySquareWidth, myLine8Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine9Y, myBingoCardX + mySquareWidth, myLine9Y);
+					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myLine3Y, myLine1X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myLine3Y, myLine2X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myLine3Y, myLine3X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myLine3Y, myLine4X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine5X, myLine3Y, myLine5X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine6X, myLine3Y, myLine6X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + myBingoCardWidth, myLine3Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + myBingoCardWidth, myLine4Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + myBingoCardWidth, myLine5Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + myBingoCardWidth, myLine6Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine7Y, myBingoCardX + myBingoCardWidth, myLine7Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine8Y, myBingoCardX + myBingoCardWidth, myLine8Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine9Y, myBingoCardX + myBingoCardWidth, myLine9Y);
 				}
 
 				// build heading box 
-				myHeadingSize = new SizeF(mySquareWidth - 3 - 3, myLine3Y - myBingoCardY - 3 - 3);
+				myHeadingSize = new SizeF(myBingoCardWidth - 3 - 3, myLine3Y - myBingoCardY - 3 - 3);
 				myHeadingRectangle = new RectangleF(myBingoCardX + 3, myBingoCardY + 3, myHeadingSize.Width, myHeadingSize.Height);
 
 				myHeadingStringFormat = new StringFormat();
@@ -200,9 +200,9 @@ namespace GarriNor
 				// for line spacing. This relies on the page units of g being hundredths of an
 				// inch, since the /100 turns them into inches. Font2 and Font3 are 2/3 and 1/3 of
 				// that size.
-				Font myHeadingFont1 = new Font(internationalFont, (float)(myHeadingSize.Height * 100 / 115) / 100, GraphicsUnit.Inch);
-				Font myHeadingFont2 = new Font(internationalFont, (float)(myHeadingSize.Height * 2/3 * 100 / 115) / 100, GraphicsUnit.Inch);
-				Font myHeadingFont3 = new Font(internationalFont, (float)(myHeadingSize.Height * 1/3 * 100 / 115) / 100, GraphicsUnit.Inch);
+				Font myHeadingFont1 = new Font(internationalFont, myHeadingSize.Height * 100 / 115 / 100, GraphicsUnit.Inch);
+				Font myHeadingFont2 = new Font(internationalFont, myHeadingSize.Height * 2/3 * 100 / 115 / 100, GraphicsUnit.Inch);
+				Font myHeadingFont3 = new Font(internationalFont, myHeadingSize.Height * 1/3 * 100 / 115 / 100, GraphicsUnit.Inch);
 
 				System.Drawing.SizeF myHeadingWordSize = g.MeasureString(ibcObj.HeadingWord, myHeadingFont1);
 				System.Drawing.SizeF myHeadingWordSize2 = g.MeasureString(ibcObj.HeadingWord, myHeadingFont2);
@@ -235,85 +235,85 @@ namespace GarriNor
 				// region, centred along the longer side.
 				if (region.Width > region.Height)
 				{
-					mySquareWidth = (float) region.Height;
-					mySquareHeight = (float) region.Height;
-					myBingoCardX = region.X + ((float) region.Width / 2) - ((float) mySquareWidth / 2);
+					myBingoCardWidth = region.Height;
+					myBingoCardHeight = region.Height;
+					myBingoCardX = region.X + region.Width / 2 - myBingoCardWidth / 2;
 					myBingoCardY = region.Y;
 				}
 				else
 				{
-					mySquareWidth = (float) region.Width;
-					mySquareHeight = (float) region.Width;
+					myBingoCardWidth = region.Width;
+					myBingoCardHeight = region.Width;
 					myBingoCardX = region.X;
-					myBingoCardY = region.Y + ((float) region.Height / 2) - ((float) mySquareHeight / 2);
+					myBingoCardY = region.Y + region.Height / 2 - myBingoCardHeight / 2;
 				}
 
 				if (ibcObj.RowsColumns == "3 x 3")
 				{
-					myLine1X = (float)myBingoCardX + (mySquareWidth /3);
-					myLine2X = (float)myBingoCardX + (mySquareWidth*2/3);
+					myLine1X = myBingoCardX + (myBingoCardWidth /3);
+					myLine2X = myBingoCardX + (myBingoCardWidth*2/3);
 					// Here myLine3Y is the first line between grid rows, not a heading edge. Row
 					// positions below therefore shift by one line name compared with the heading
 					// case.
-					myLine3Y = (float)myBingoCardY + (mySquareHeight/3);
-					myLine4Y = (float)myBingoCardY + (mySquareHeight*2/3);
+					myLine3Y = myBingoCardY + (myBingoCardHeight/3);
+					myLine4Y = myBingoCardY + (myBingoCardHeight*2/3);
 
-					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myBingoCardY, myLine1X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myBingoCardY, myLine2X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + mySquareWidth, myLine3Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + mySquareWidth, myLine4Y);
+					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myBingoCardY, myLine1X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myBingoCardY, myLine2X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + myBingoCardWidth, myLine3Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + myBingoCardWidth, myLine4Y);
 				}
 				else if (ibcObj.RowsColumns == "5 x 5")
 				{
-					myLine1X = (float)myBingoCardX + (mySquareWidth / 5);
-					myLine2X = (float)myBingoCardX + (mySquareWidth * 2 / 5);
-					myLine3X = (float)myBingoCardX + (mySquareWidth * 3 / 5);
-					myLine4X = (float)myBingoCardX + (mySquareWidth * 4 / 5);
-					myLine3Y = (float)myBingoCardY + (mySquareHeight*1/5);
-					myLine4Y = (float)myBingoCardY + (mySquareHeight*2/5);
-					myLine5Y = (float)myBingoCardY + (mySquareHeight*3/5);
-					myLine6Y = (float)myBingoCardY + (mySquareHeight*4/5);
+					myLine1X = myBingoCardX + (myBingoCardWidth / 5);
+					myLine2X = myBingoCardX + (myBingoCardWidth * 2 / 5);
+					myLine3X = myBingoCardX + (myBingoCardWidth * 3 / 5);
+					myLine4X = myBingoCardX + (myBingoCardWidth * 4 / 5);
+					myLine3Y = myBingoCardY + (myBingoCardHeight*1/5);
+					myLine4Y = myBingoCardY + (myBingoCardHeight*2/5);
+					myLine5Y = myBingoCardY + (myBingoCardHeight*3/5);
+					myLine6Y = myBingoCardY + (myBingoCardHeight*4/5);
 
-					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myBingoCardY, myLine1X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myBingoCardY, myLine2X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myBingoCardY, myLine3X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myBingoCardY, myLine4X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + mySquareWidth, myLine3Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + mySquareWidth, myLine4Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + mySquareWidth, myLine5Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + mySquareWidth, myLine6Y);
+					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myBingoCardY, myLine1X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myBingoCardY, myLine2X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myBingoCardY, myLine3X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myBingoCardY, myLine4X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + myBingoCardWidth, myLine3Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + myBingoCardWidth, myLine4Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + myBingoCardWidth, myLine5Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + myBingoCardWidth, myLine6Y);
 				}
 				else if (ibcObj.RowsColumns == "7 x 7")
 				{
-					myLine1X = (float)myBingoCardX + (mySquareWidth / 7);
-					myLine2X = (float)myBingoCardX + (mySquareWidth * 2 / 7);
-					myLine3X = (float)myBingoCardX + (mySquareWidth * 3 / 7);
-					myLine4X = (float)myBingoCardX + (mySquareWidth * 4 / 7);
-					myLine5X = (float)myBingoCardX + (mySquareWidth * 5 / 7);
-					myLine6X = (float)myBingoCardX + (mySquareWidth * 6 / 7);
-					myLine3Y = (float)myBingoCardY + (mySquareHeight*1/7);
-					myLine4Y = (float)myBingoCardY + (mySquareHeight*2/7);
-					myLine5Y = (float)myBingoCardY + (mySquareHeight*3/7);
-					myLine6Y = (float)myBingoCardY + (mySquareHeight*4/7);
-					myLine7Y = (float)myBingoCardY + (mySquareHeight*5/7);
-					myLine8Y = (float)myBingoCardY + (mySquareHeight*6/7);
+					myLine1X = myBingoCardX + (myBingoCardWidth / 7);
+					myLine2X = myBingoCardX + (myBingoCardWidth * 2 / 7);
+					myLine3X = myBingoCardX + (myBingoCardWidth * 3 / 7);
+					myLine4X = myBingoCardX + (myBingoCardWidth * 4 / 7);
+					myLine5X = myBingoCardX + (myBingoCardWidth * 5 / 7);
+					myLine6X = myBingoCardX + (myBingoCardWidth * 6 / 7);
+					myLine3Y = myBingoCardY + (myBingoCardHeight*1/7);
+					myLine4Y = myBingoCardY + (myBingoCardHeight*2/7);
+					myLine5Y = myBingoCardY + (myBingoCardHeight*3/7);
+					myLine6Y = myBingoCardY + (myBingoCardHeight*4/7);
+					myLine7Y = myBingoCardY + (myBingoCardHeight*5/7);
+					myLine8Y = myBingoCardY + (myBingoCardHeight*6/7);
 
-					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myBingoCardY, myLine1X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myBingoCardY, myLine2X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myBingoCardY, myLine3X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myBingoCardY, myLine4X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine5X, myBingoCardY, myLine5X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myLine6X, myBingoCardY, myLine6X, myBingoCardY + mySquareHeight);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + mySquareWidth, myLine3Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + mySquareWidth, myLine4Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + mySquareWidth, myLine5Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + mySquareWidth, myLine6Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine7Y, myBingoCardX + mySquareWidth, myLine7Y);
-					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine8Y, myBingoCardX + mySquareWidth, myLine8Y);
+					g.DrawLine(new Pen(Color.Black, 3), myLine1X, myBingoCardY, myLine1X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine2X, myBingoCardY, myLine2X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine3X, myBingoCardY, myLine3X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine4X, myBingoCardY, myLine4X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine5X, myBingoCardY, myLine5X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myLine6X, myBingoCardY, myLine6X, myBingoCardY + myBingoCardHeight);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine3Y, myBingoCardX + myBingoCardWidth, myLine3Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine4Y, myBingoCardX + myBingoCardWidth, myLine4Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine5Y, myBingoCardX + myBingoCardWidth, myLine5Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine6Y, myBingoCardX + myBingoCardWidth, myLine6Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine7Y, myBingoCardX + myBingoCardWidth, myLine7Y);
+					g.DrawLine(new Pen(Color.Black, 3), myBingoCardX, myLine8Y, myBingoCardX + myBingoCardWidth, myLine8Y);
 				}
 			}
 			// The outer border is drawn last over the grid lines, in both layouts.
-			g.DrawRectangle(new Pen(Color.Black, 3), myBingoCardX, myBingoCardY, mySquareWidth, mySquareHeight);
+			g.DrawRectangle(new Pen(Color.Black, 3), myBingoCardX, myBingoCardY, myBingoCardWidth, myBingoCardHeight);
 
 			// build square boxes 
 			SizeF mySquareSize;
@@ -328,7 +328,7 @@ namespace GarriNor
 			SizeF[,] myWordSize = new SizeF[7,7];
 
 			RectangleF[,] myWordBoxRec = new RectangleF[7,7];
-			SizeF[,] myWordSizeScaled = new SizeF[7,7];
+			SizeF[,] myPictureSizeScaled = new SizeF[7,7];
 			RectangleF[,] myPictureBoxRec = new RectangleF[7,7];
 			
 			// *******************
@@ -343,15 +343,15 @@ namespace GarriNor
 			// The same inch-sizing rule as the heading fonts, in steps of 5/5 down to 1/5 of the
 			// cell height. Only Font4 and Font5 are used when a cell has both a word and a
 			// picture.
-			Font myWordFont1 = new Font(internationalFont, (float)(mySquareSize.Height * 100 / 115) / 100, GraphicsUnit.Inch);
-			Font myWordFont2 = new Font(internationalFont, (float)(mySquareSize.Height * 4/5 * 100 / 115) / 100, GraphicsUnit.Inch);
-			Font myWordFont3 = new Font(internationalFont, (float)(mySquareSize.Height * 3/5 * 100 / 115) / 100, GraphicsUnit.Inch);
-			Font myWordFont4 = new Font(internationalFont, (float)(mySquareSize.Height * 2/5 * 100 / 115) / 100, GraphicsUnit.Inch);
-			Font myWordFont5 = new Font(internationalFont, (float)(mySquareSize.Height * 1/5 * 100 / 115) / 100, GraphicsUnit.Inch);
+			Font myWordFont1 = new Font(internationalFont, mySquareSize.Height * 100 / 115 / 100, GraphicsUnit.Inch);
+			Font myWordFont2 = new Font(internationalFont, mySquareSize.Height * 4/5 * 100 / 115 / 100, GraphicsUnit.Inch);
+			Font myWordFont3 = new Font(internationalFont, mySquareSize.Height * 3/5 * 100 / 115 / 100, GraphicsUnit.Inch);
+			Font myWordFont4 = new Font(internationalFont, mySquareSize.Height * 2/5 * 100 / 115 / 100, GraphicsUnit.Inch);
+			Font myWordFont5 = new Font(internationalFont, mySquareSize.Height * 1/5 * 100 / 115 / 100, GraphicsUnit.Inch);
 
 			Image[,] myImageArray = new Image[7,7];
 
-			float myPictureApsectRatio = 1;
+			float myPictureAspectRatio = 1;
 			System.Drawing.SizeF myWordSizeNormalFont1 = new SizeF();
 			System.Drawing.SizeF myWordSizeNormalFont2 = new SizeF();
 			System.Drawing.SizeF myWordSizeNormalFont3 = new SizeF();
@@ -616,7 +616,7 @@ namespace GarriNor
 					if (myStringCallListType == "Words and pictures")
 					{
 						// Width over height; a zero-height image would give infinity.
-						myPictureApsectRatio = (float)myImageArray[row, col].Width/ (float)myImageArray[row, col].Height;
+						myPictureAspectRatio = (float)myImageArray[row, col].Width/ (float)myImageArray[row, col].Height;
 
 						// In this layout the picture gets the top 3/5 of the cell and the word
 						// gets the bottom 2/5.
@@ -625,25 +625,25 @@ namespace GarriNor
 							// A wide picture is fitted to the cell width first, then shrunk if it
 							// is taller than the 3/5 band. For a 2:1 picture in a 1 inch cell,
 							// that gives 1 x 0.5 inch, which fits inside the 0.6 inch band.
-							myWordSizeScaled[row, col] = new SizeF(mySquareBoxRec[row, col].Width, mySquareBoxRec[row, col].Width/myPictureApsectRatio);
-							if (myWordSizeScaled[row, col].Height > mySquareBoxRec[row, col].Height * 3/5)
+							myPictureSizeScaled[row, col] = new SizeF(mySquareBoxRec[row, col].Width, mySquareBoxRec[row, col].Width/myPictureAspectRatio);
+							if (myPictureSizeScaled[row, col].Height > mySquareBoxRec[row, col].Height * 3/5)
 							{
-								myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * (mySquareBoxRec[row, col].Height * 3/5), mySquareBoxRec[row, col].Height * 3/5);
+								myPictureSizeScaled[row, col] = new SizeF(myPictureAspectRatio * (mySquareBoxRec[row, col].Height * 3/5), mySquareBoxRec[row, col].Height * 3/5);
 							}
 							// The picture is centred across the cell and vertically within the top
 							// band.
-							myPictureBoxRec[row, col] = new RectangleF(mySquareBoxRec[row, col].X + mySquareBoxRec[row, col].Width/2 -myWordSizeScaled[row, col].Width/2, mySquareBoxRec[row, col].Y + mySquareBoxRec[row, col].Height * 3/5/2 -myWordSizeScaled[row, col].Height/2, myWordSizeScaled[row, col].Width, myWordSizeScaled[row, col].Height);
+							myPictureBoxRec[row, col] = new RectangleF(mySquareBoxRec[row, col].X + mySquareBoxRec[row, col].Width/2 -myPictureSizeScaled[row, col].Width/2, mySquareBoxRec[row, col].Y + mySquareBoxRec[row, col].Height * 3/5/2 -myPictureSizeScaled[row, col].Height/2, myPictureSizeScaled[row, col].Width, myPictureSizeScaled[row, col].Height);
 						}
 						else
 						{
 							// A tall or square picture starts at the cell height and is then capped
 							// to the 3/5 band.
-							myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * mySquareBoxRec[row, col].Height, mySquareBoxRec[row, col].Height);
-							if (myWordSizeScaled[row, col].Height > mySquareBoxRec[row, col].Height * 3/5)
+							myPictureSizeScaled[row, col] = new SizeF(myPictureAspectRatio * mySquareBoxRec[row, col].Height, mySquareBoxRec[row, col].Height);
+							if (myPictureSizeScaled[row, col].Height > mySquareBoxRec[row, col].Height * 3/5)
 							{
-								myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * (mySquareBoxRec[row, col].Height * 3/5), mySquareBoxRec[row, col].Height * 3/5);
+								myPictureSizeScaled[row, col] = new SizeF(myPictureAspectRatio * (mySquareBoxRec[row, col].Height * 3/5), mySquareBoxRec[row, col].Height * 3/5);
 							}
-							myPictureBoxRec[row, col] = new RectangleF(mySquareBoxRec[row, col].X + mySquareBoxRec[row, col].Width/2 -myWordSizeScaled[row, col].Width/2, mySquareBoxRec[row, col].Y + mySquareBoxRec[row, col].Height * 3/5/2 -myWordSizeScaled[row, col].Height/2, myWordSizeScaled[row, col].Width, myWordSizeScaled[row, col].Height);
+							myPictureBoxRec[row, col] = new RectangleF(mySquareBoxRec[row, col].X + mySquareBoxRec[row, col].Width/2 -myPictureSizeScaled[row, col].Width/2, mySquareBoxRec[row, col].Y + mySquareBoxRec[row, col].Height * 3/5/2 -myPictureSizeScaled[row, col].Height/2, myPictureSizeScaled[row, col].Width, myPictureSizeScaled[row, col].Height);
 						}
 						g.DrawImage(myImageArray[row, col], myPictureBoxRec[row, col]);
 
@@ -670,20 +670,20 @@ namespace GarriNor
 					else
 					if (myStringCallListType == "Pictures only")
 					{
-						myPictureApsectRatio = (float)myImageArray[row, col].Width / (float)myImageArray[row, col].Height;
+						myPictureAspectRatio = (float)myImageArray[row, col].Width / (float)myImageArray[row, col].Height;
 						if (myImageArray[row, col].Width > myImageArray[row, col].Height)
 						{
 							// For pictures only, the picture is fitted to the whole cell and
 							// centred. A wide picture is fitted to the width and a tall one to the
 							// height, so both always stay inside the cell.
-							myWordSizeScaled[row, col] = new SizeF(mySquareBoxRec[row, col].Width, mySquareBoxRec[row, col].Width / myPictureApsectRatio);
+							myPictureSizeScaled[row, col] = new SizeF(mySquareBoxRec[row, col].Width, mySquareBoxRec[row, col].Width / myPictureAspectRatio);
 						}
 						else
 						{
-							myWordSizeScaled[row, col] = new SizeF(myPictureApsectRatio * mySquareBoxRec[row, col].Height, mySquareBoxRec[row, col].Height);
+							myPictureSizeScaled[row, col] = new SizeF(myPictureAspectRatio * mySquareBoxRec[row, col].Height, mySquareBoxRec[row, col].Height);
 						}
 
-						myPictureBoxRec[row, col] = new RectangleF(mySquareBoxRec[row, col].X + mySquareBoxRec[row, col].Width / 2 - myWordSizeScaled[row, col].Width / 2, mySquareBoxRec[row, col].Y + mySquareBoxRec[row, col].Height / 2 - myWordSizeScaled[row, col].Height / 2, myWordSizeScaled[row, col].Width, myWordSizeScaled[row, col].Height);
+						myPictureBoxRec[row, col] = new RectangleF(mySquareBoxRec[row, col].X + mySquareBoxRec[row, col].Width / 2 - myPictureSizeScaled[row, col].Width / 2, mySquareBoxRec[row, col].Y + mySquareBoxRec[row, col].Height / 2 - myPictureSizeScaled[row, col].Height / 2, myPictureSizeScaled[row, col].Width, myPictureSizeScaled[row, col].Height);
 						g.DrawImage(myImageArray[row, col], myPictureBoxRec[row, col]);
 					}
 					else
