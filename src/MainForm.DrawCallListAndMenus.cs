@@ -29,28 +29,28 @@ namespace GarriNor
             Font titleFont4 = new Font(internationalFont, titleRectangle.Height * 2 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
             Font titleFont5 = new Font(internationalFont, titleRectangle.Height * 1 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
 
-            SizeF tt1 = g.MeasureString(titleText, titleFont1);
-            SizeF tt2 = g.MeasureString(titleText, titleFont2);
-            SizeF tt3 = g.MeasureString(titleText, titleFont3);
-            SizeF tt4 = g.MeasureString(titleText, titleFont4);
-            SizeF tt5 = g.MeasureString(titleText, titleFont5);
+            SizeF titleSize1 = g.MeasureString(titleText, titleFont1);
+            SizeF titleSize2 = g.MeasureString(titleText, titleFont2);
+            SizeF titleSize3 = g.MeasureString(titleText, titleFont3);
+            SizeF titleSize4 = g.MeasureString(titleText, titleFont4);
+            SizeF titleSize5 = g.MeasureString(titleText, titleFont5);
 
             // Sizes are tried from largest to smallest, and the first one whose measured width is
             // strictly less than the box is used. The smallest is used even if it does not fit,
             // and the ellipsis trimming then cuts the text.
-            if (titleRectangle.Width > tt1.Width)
+            if (titleRectangle.Width > titleSize1.Width)
             {
                 g.DrawString(titleText, titleFont1, Brushes.Black, titleRectangle, format);
             }
-            else if (titleRectangle.Width > tt2.Width)
+            else if (titleRectangle.Width > titleSize2.Width)
             {
                 g.DrawString(titleText, titleFont2, Brushes.Black, titleRectangle, format);
             }
-            else if (titleRectangle.Width > tt3.Width)
+            else if (titleRectangle.Width > titleSize3.Width)
             {
                 g.DrawString(titleText, titleFont3, Brushes.Black, titleRectangle, format);
             }
-            else if (titleRectangle.Width > tt4.Width)
+            else if (titleRectangle.Width > titleSize4.Width)
             {
                 g.DrawString(titleText, titleFont4, Brushes.Black, titleRectangle, format);
             }
@@ -90,22 +90,22 @@ namespace GarriNor
             // The picture is stored as base64 text and decoded into an image here.
             Image img = Image.FromStream(new MemoryStream(Convert.FromBase64String(ibcObj.CallListItemPicture)));
             // Aspect ratio as width over height, so a 300x200 image gives 1.5.
-            float fraction = ((float)img.Width / (float)img.Height);
+            float aspectRatio = (float)img.Width / img.Height;
 
             // Fits the image inside the square and keeps its aspect ratio. A square image takes
-            // the else branch with fraction 1 and fills the box.
+            // the else branch with aspectRatio 1 and fills the box.
             if (img.Width > img.Height)
             {
-                // Wide image: it takes the full width, with height = width / fraction, centred
-                // vertically. For a 1.0 square and fraction 1.5 the height is 0.667 and the top is
-                // 0.167 down.
-                drawRect = new RectangleF(leftRectangle.X, leftRectangle.Y + (float)leftRectangle.Height / 2 - (float)leftRectangle.Width / (float)fraction / 2, leftRectangle.Width, (float)leftRectangle.Width / (float)fraction);
+                // Wide image: it takes the full width, with height = width / aspectRatio,
+                // centred vertically. For a 1.0 square and aspectRatio 1.5 the height is 0.667
+                // and the top is 0.167 down.
+                drawRect = new RectangleF(leftRectangle.X, leftRectangle.Y + leftRectangle.Height / 2 - leftRectangle.Width / aspectRatio / 2, leftRectangle.Width, leftRectangle.Width / aspectRatio);
             }
             else
             {
-                // Tall image: it takes the full height, with width = fraction * height, centred
-                // horizontally.
-                drawRect = new RectangleF(leftRectangle.X + (float)leftRectangle.Width / 2 - (float)fraction * (float)leftRectangle.Height / 2, leftRectangle.Y, (float)fraction * (float)leftRectangle.Height, leftRectangle.Height);
+                // Tall image: it takes the full height, with width = aspectRatio * height,
+                // centred horizontally.
+                drawRect = new RectangleF(leftRectangle.X + leftRectangle.Width / 2 - aspectRatio * leftRectangle.Height / 2, leftRectangle.Y, aspectRatio * leftRectangle.Height, leftRectangle.Height);
             }
 
             g.DrawImage(img, drawRect);
@@ -122,15 +122,15 @@ namespace GarriNor
             Font wordFont2 = new Font(internationalFont, rightRectangle.Height * 2 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
             Font wordFont3 = new Font(internationalFont, rightRectangle.Height * 1 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
 
-            SizeF wf1 = g.MeasureString(word, wordFont1);
-            SizeF wf2 = g.MeasureString(word, wordFont2);
-            SizeF wf3 = g.MeasureString(word, wordFont3);
+            SizeF wordSize1 = g.MeasureString(word, wordFont1);
+            SizeF wordSize2 = g.MeasureString(word, wordFont2);
+            SizeF wordSize3 = g.MeasureString(word, wordFont3);
 
-            if (rightRectangle.Width > wf1.Width)
+            if (rightRectangle.Width > wordSize1.Width)
             {
                 g.DrawString(word, wordFont1, Brushes.Black, rightRectangle, format);
             }
-            else if (rightRectangle.Width > wf2.Width)
+            else if (rightRectangle.Width > wordSize2.Width)
             {
                 g.DrawString(word, wordFont2, Brushes.Black, rightRectangle, format);
             }
@@ -168,58 +168,58 @@ namespace GarriNor
             format.LineAlignment = StringAlignment.Center;
             format.Trimming = StringTrimming.EllipsisCharacter;
 
-            String reportText = Application.ProductName + " " + Application.ProductVersion + "\n" + "(" + companyURL + ")" + " ";
+            String watermarkText = Application.ProductName + " " + Application.ProductVersion + "\n" + "(" + companyURL + ")" + " ";
             // Sizes are based on one band, a third of the height. A region height of 3.45 gives a
             // full size of 1.0 inch.
-            Font reportFont1 = new Font(internationalFont, region.Height / 3 * 5 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
-            Font reportFont2 = new Font(internationalFont, region.Height / 3 * 4 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
-            Font reportFont3 = new Font(internationalFont, region.Height / 3 * 3 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
-            Font reportFont4 = new Font(internationalFont, region.Height / 3 * 2 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
-            Font reportFont5 = new Font(internationalFont, region.Height / 3 * 1 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
+            Font watermarkFont1 = new Font(internationalFont, region.Height / 3 * 5 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
+            Font watermarkFont2 = new Font(internationalFont, region.Height / 3 * 4 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
+            Font watermarkFont3 = new Font(internationalFont, region.Height / 3 * 3 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
+            Font watermarkFont4 = new Font(internationalFont, region.Height / 3 * 2 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
+            Font watermarkFont5 = new Font(internationalFont, region.Height / 3 * 1 / 5 * 100 / 115 / 100, GraphicsUnit.Inch);
 
-            SizeF rf1 = g.MeasureString(reportText, reportFont1);
-            SizeF rf2 = g.MeasureString(reportText, reportFont2);
-            SizeF rf3 = g.MeasureString(reportText, reportFont3);
-            SizeF rf4 = g.MeasureString(reportText, reportFont4);
-            SizeF rf5 = g.MeasureString(reportText, reportFont5);
+            SizeF watermarkSize1 = g.MeasureString(watermarkText, watermarkFont1);
+            SizeF watermarkSize2 = g.MeasureString(watermarkText, watermarkFont2);
+            SizeF watermarkSize3 = g.MeasureString(watermarkText, watermarkFont3);
+            SizeF watermarkSize4 = g.MeasureString(watermarkText, watermarkFont4);
+            SizeF watermarkSize5 = g.MeasureString(watermarkText, watermarkFont5);
 
             // The text holds a newline, so the measured width is that of its wider line. Every
             // band shares the full region width.
-            if (region.Width > rf1.Width)
+            if (region.Width > watermarkSize1.Width)
             {
-                g.DrawString(reportText, reportFont1, Brushes.Orange, region1, format);
-                g.DrawString(reportText, reportFont1, Brushes.Orange, region2, format);
-                g.DrawString(reportText, reportFont1, Brushes.Orange, region3, format);
+                g.DrawString(watermarkText, watermarkFont1, Brushes.Orange, region1, format);
+                g.DrawString(watermarkText, watermarkFont1, Brushes.Orange, region2, format);
+                g.DrawString(watermarkText, watermarkFont1, Brushes.Orange, region3, format);
             }
-            else if (region.Width > rf2.Width)
+            else if (region.Width > watermarkSize2.Width)
             {
-                g.DrawString(reportText, reportFont2, Brushes.Orange, region1, format);
-                g.DrawString(reportText, reportFont2, Brushes.Orange, region2, format);
-                g.DrawString(reportText, reportFont2, Brushes.Orange, region3, format);
+                g.DrawString(watermarkText, watermarkFont2, Brushes.Orange, region1, format);
+                g.DrawString(watermarkText, watermarkFont2, Brushes.Orange, region2, format);
+                g.DrawString(watermarkText, watermarkFont2, Brushes.Orange, region3, format);
             }
-            else if (region.Width > rf3.Width)
+            else if (region.Width > watermarkSize3.Width)
             {
-                g.DrawString(reportText, reportFont3, Brushes.Orange, region1, format);
-                g.DrawString(reportText, reportFont3, Brushes.Orange, region2, format);
-                g.DrawString(reportText, reportFont3, Brushes.Orange, region3, format);
+                g.DrawString(watermarkText, watermarkFont3, Brushes.Orange, region1, format);
+                g.DrawString(watermarkText, watermarkFont3, Brushes.Orange, region2, format);
+                g.DrawString(watermarkText, watermarkFont3, Brushes.Orange, region3, format);
             }
-            else if (region.Width > rf4.Width)
+            else if (region.Width > watermarkSize4.Width)
             {
-                g.DrawString(reportText, reportFont4, Brushes.Orange, region1, format);
-                g.DrawString(reportText, reportFont4, Brushes.Orange, region2, format);
-                g.DrawString(reportText, reportFont4, Brushes.Orange, region3, format);
+                g.DrawString(watermarkText, watermarkFont4, Brushes.Orange, region1, format);
+                g.DrawString(watermarkText, watermarkFont4, Brushes.Orange, region2, format);
+                g.DrawString(watermarkText, watermarkFont4, Brushes.Orange, region3, format);
             }
             else
             {
-                g.DrawString(reportText, reportFont5, Brushes.Orange, region1, format);
-                g.DrawString(reportText, reportFont5, Brushes.Orange, region2, format);
-                g.DrawString(reportText, reportFont5, Brushes.Orange, region3, format);
+                g.DrawString(watermarkText, watermarkFont5, Brushes.Orange, region1, format);
+                g.DrawString(watermarkText, watermarkFont5, Brushes.Orange, region2, format);
+                g.DrawString(watermarkText, watermarkFont5, Brushes.Orange, region3, format);
             }
-            reportFont1.Dispose();
-            reportFont2.Dispose();
-            reportFont3.Dispose();
-            reportFont4.Dispose();
-            reportFont5.Dispose();
+            watermarkFont1.Dispose();
+            watermarkFont2.Dispose();
+            watermarkFont3.Dispose();
+            watermarkFont4.Dispose();
+            watermarkFont5.Dispose();
         }
 
         private void previewPanel_Paint(object sender, PaintEventArgs e)
