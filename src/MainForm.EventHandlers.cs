@@ -39,7 +39,7 @@ namespace GarriNor {
                             this.callListItemLargeImageList.Images.Add(id, image.GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
                             image.Dispose();
                         }
-                        catch (System.Exception exc)
+                        catch (System.Exception)
                         {
                         }
                     }
@@ -55,7 +55,7 @@ namespace GarriNor {
                 }
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -88,7 +88,7 @@ namespace GarriNor {
                     this.callListListView.Items[idParameter].Font = new Font(this.callListListView.Font.Name, 8.25F, System.Drawing.FontStyle.Strikeout, GraphicsUnit.Point, ((byte)(0)));
                 }
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -105,7 +105,7 @@ namespace GarriNor {
                 this.ibcObj.HeadingWord = this.headingTextBox.Text;
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -130,7 +130,7 @@ namespace GarriNor {
                 this.ibcObj.ShowHeading = this.headingCheckBox.Checked;
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -144,7 +144,7 @@ namespace GarriNor {
                 this.ibcObj.RowsColumns = this.rowsColumnsComboBox.Text;
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -158,7 +158,7 @@ namespace GarriNor {
                 this.ibcObj.BingoCardsPerPage = System.Convert.ToInt32(this.bingoCardsPerPageComboBox.Text);
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -171,7 +171,7 @@ namespace GarriNor {
                 this.ibcObj.NumberOfBingoCards = System.Convert.ToInt32(this.numberOfBingoCardsNumericUpDown.Value);
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -184,7 +184,7 @@ namespace GarriNor {
                 this.ibcObj.FreeSpaceType = this.freeSpaceToolStripComboBox.Text;
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -221,7 +221,7 @@ namespace GarriNor {
                 this.internationalFont = this.ibcObj.Font;
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -235,7 +235,7 @@ namespace GarriNor {
                 this.ibcObj.CallListType = this.callListToolStripComboBox.Text;
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -263,7 +263,7 @@ namespace GarriNor {
                         this.callListItemLargeImageList.Images.Add(id, image.GetThumbnailImage(48, 48, null, System.IntPtr.Zero));
                         image.Dispose();
                     }
-                    catch (System.Exception exc)
+                    catch (System.Exception)
                     {
                     }
                 }
@@ -280,7 +280,7 @@ namespace GarriNor {
                 callListItemForm.ShowDialog(this);
                 this.saveCondition = false;
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -332,7 +332,7 @@ namespace GarriNor {
                     this.callListListView.Items.RemoveByKey(this.callListListView.SelectedItems[0].Name);
                     this.saveCondition = false;
                 }
-                catch (System.Exception exc)
+                catch (System.Exception)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to access file! GarriNor will exit.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
@@ -472,9 +472,8 @@ namespace GarriNor {
         private void printBingoCardsDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
             Graphics graphics = e.Graphics;
             graphics.Clear(System.Drawing.Color.White);
-            numberOfPage = System.Convert.ToInt32(System.Math.Ceiling(Convert.ToDouble(this.ibcObj.NumberOfBingoCards / Convert.ToDouble((this.ibcObj.BingoCardsPerPage)))));
-            RectangleF paperRectangle = new RectangleF(e.PageBounds.X, e.PageBounds.Y, e.PageBounds.Width, ((float)(e.PageBounds.Height)));
-            RectangleF marginRectangle = new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, e.MarginBounds.Width, ((float)(e.MarginBounds.Height)));
+            numberOfPage = System.Convert.ToInt32(System.Math.Ceiling(this.ibcObj.NumberOfBingoCards / Convert.ToDouble(this.ibcObj.BingoCardsPerPage)));
+            RectangleF marginRectangle = new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, e.MarginBounds.Width, e.MarginBounds.Height);
             float topMarginHeight = (e.MarginBounds.Top - e.PageBounds.Top);
             float leftMarginWidth = (e.MarginBounds.Left - e.PageBounds.Left);
             float rightMarginWidth = (e.PageBounds.Right - e.MarginBounds.Right);
@@ -484,7 +483,7 @@ namespace GarriNor {
             dashedLinePen.DashPattern = new float[] {6.0F, 3.0F, 6.0F, 3.0F};
             if ((this.ibcObj.BingoCardsPerPage == 1))
             {
-                RectangleF newBingoCardRectangle1 = new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, e.MarginBounds.Width, ((float)(e.MarginBounds.Height)));
+                RectangleF newBingoCardRectangle1 = new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, e.MarginBounds.Width, e.MarginBounds.Height);
                 if ((currentBingoCard <= this.ibcObj.NumberOfBingoCards))
                 {
                     if ((this.securityObj.CheckLicenseDriveAndActivation() != true))
@@ -585,7 +584,7 @@ namespace GarriNor {
             {
                 this.printBingoCardsPageSetupDialog.ShowDialog(this);
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to initialized printer! GarriNor unable to find printer installed on your PC.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -603,7 +602,7 @@ namespace GarriNor {
                 {
                     this.printBingoCardsPreviewDialog.ShowDialog(this);
                 }
-                catch (System.Exception exc)
+                catch (System.Exception)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to initialized printer! GarriNor unable to find printer installed on your PC.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
@@ -632,7 +631,7 @@ namespace GarriNor {
                         this.printBingoCardsDocument.PrintController = new BitmapPrintController();
                         this.printBingoCardsDocument.Print();
                     }
-                    catch (System.Exception exc)
+                    catch (System.Exception)
                     {
                         System.Windows.Forms.MessageBox.Show("Failed to initialized printer! GarriNor unable to find printer installed on your PC.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Application.Exit();
@@ -648,21 +647,16 @@ namespace GarriNor {
         private void printCallListDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e) {
             Graphics graphics = e.Graphics;
             graphics.Clear(System.Drawing.Color.White);
-            RectangleF paperRectangle = new RectangleF(e.PageBounds.X, e.PageBounds.Y, e.PageBounds.Width, ((float)(e.PageBounds.Height)));
-            RectangleF marginRectangle = new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, e.MarginBounds.Width, ((float)(e.MarginBounds.Height)));
-            float topMarginHeight = (e.MarginBounds.Top - e.PageBounds.Top);
-            float leftMarginWidth = (e.MarginBounds.Left - e.PageBounds.Left);
-            float rightMarginWidth = (e.PageBounds.Right - e.MarginBounds.Right);
-            float bottomMarginHeight = (e.PageBounds.Bottom - e.MarginBounds.Bottom);
-            int maximumCallListItemPerPage = System.Convert.ToInt32(System.Math.Floor(System.Convert.ToDouble(marginRectangle.Height / 100)));
-            numberOfPage = System.Convert.ToInt32(System.Math.Ceiling((this.ibcObj.NumberOfShowableCallListItem() + 1) / Convert.ToDouble((maximumCallListItemPerPage))));
+            RectangleF marginRectangle = new RectangleF(e.MarginBounds.X, e.MarginBounds.Y, e.MarginBounds.Width, e.MarginBounds.Height);
+            int maximumCallListItemPerPage = System.Convert.ToInt32(System.Math.Floor(marginRectangle.Height / 100));
+            numberOfPage = System.Convert.ToInt32(System.Math.Ceiling((this.ibcObj.NumberOfShowableCallListItem() + 1) / Convert.ToDouble(maximumCallListItemPerPage)));
             if ((this.securityObj.CheckLicenseDriveAndActivation() != true))
             {
                 this.printDocument_DrawWatermark(marginRectangle, graphics);
             }
             if ((currentPage == 1))
             {
-                RectangleF newCallListItemTitleRectangle = new RectangleF(marginRectangle.X, marginRectangle.Y, marginRectangle.Width, ((float)(100)));
+                RectangleF newCallListItemTitleRectangle = new RectangleF(marginRectangle.X, marginRectangle.Y, marginRectangle.Width, 100);
                 this.printDocument_DrawCallListTitle(newCallListItemTitleRectangle, graphics);
             }
             if ((currentPage == 1))
@@ -680,7 +674,7 @@ namespace GarriNor {
                             }
                         }
                         while ((ibcObj.ShowCallListItem != true));
-                        RectangleF newCallListItemRectangle = new RectangleF(marginRectangle.X, (marginRectangle.Y + ((i + 1) * 100)), marginRectangle.Width, ((float)(100)));
+                        RectangleF newCallListItemRectangle = new RectangleF(marginRectangle.X, (marginRectangle.Y + ((i + 1) * 100)), marginRectangle.Width, 100);
                         this.printDocument_DrawCallList(newCallListItemRectangle, graphics, this.ibcObj.CallListItemIndex);
                         currentCallListIndex = (currentCallListIndex + 1);
                         printedCallListItems = (printedCallListItems + 1);
@@ -702,7 +696,7 @@ namespace GarriNor {
                             }
                         }
                         while ((ibcObj.ShowCallListItem != true));
-                        RectangleF newCallListItemRectangle = new RectangleF(marginRectangle.X, (marginRectangle.Y + (i * 100)), marginRectangle.Width, ((float)(100)));
+                        RectangleF newCallListItemRectangle = new RectangleF(marginRectangle.X, (marginRectangle.Y + (i * 100)), marginRectangle.Width, 100);
                         this.printDocument_DrawCallList(newCallListItemRectangle, graphics, this.ibcObj.CallListItemIndex);
                         currentCallListIndex = (currentCallListIndex + 1);
                         printedCallListItems = (printedCallListItems + 1);
@@ -729,7 +723,7 @@ namespace GarriNor {
             {
                 this.printCallListPageSetupDialog.ShowDialog(this);
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to initialized printer! GarriNor unable to find printer installed on your PC.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -745,7 +739,7 @@ namespace GarriNor {
             {
                 this.printCallListPreviewDialog.ShowDialog(this);
             }
-            catch (System.Exception exc)
+            catch (System.Exception)
             {
                 System.Windows.Forms.MessageBox.Show("Failed to initialized printer! GarriNor unable to find printer installed on your PC.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
@@ -767,7 +761,7 @@ namespace GarriNor {
                     this.printCallListDocument.PrintController = new BitmapPrintController();
                     this.printCallListDocument.Print();
                 }
-                catch (System.Exception exc)
+                catch (System.Exception)
                 {
                     System.Windows.Forms.MessageBox.Show("Failed to initialized printer! GarriNor unable to find printer installed on your PC.", "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     Application.Exit();
