@@ -13,17 +13,17 @@ namespace GarriNor
     {
         protected IBCF ibcObj;
         protected MainForm mainFormObj;
-        private string idParameter;
+        private string callListItemID;
         private string picture = "";
         private string unicodeFont = "Arial Unicode MS";
 
         public CallListItemForm(IBCF ibcParameter, MainForm mainFormParameter, string id)
             : this(ibcParameter, mainFormParameter)
         {
-            idParameter = id;
+            callListItemID = id;
             try
             {
-                ibcObj.CallListItemIndexByID = idParameter;
+                ibcObj.CallListItemIndexByID = callListItemID;
                 showItem(ibcObj.CallListItemWordByID, ibcObj.CallListItemPictureByID, ibcObj.ShowCallListItemByID);
             }
             catch (Exception)
@@ -58,11 +58,11 @@ namespace GarriNor
         /// </summary>
         protected virtual void saveItem(string word, string pictureParameter, bool show)
         {
-            ibcObj.CallListItemIndexByID = idParameter;
+            ibcObj.CallListItemIndexByID = callListItemID;
             ibcObj.CallListItemWordByID = word;
             ibcObj.CallListItemPictureByID = pictureParameter;
             ibcObj.ShowCallListItemByID = show;
-            mainFormObj.updateCallListItem(idParameter);
+            mainFormObj.updateCallListItem(callListItemID);
         }
 
         private void updateUnicodeFont()
